@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Project5
@@ -10,6 +11,33 @@ namespace Project5
 		private delegate void delInfoList(string text);
 
 		private delegate void delInfoList1();
+
+		public MyForm()
+		{
+			this.InitializeComponent();
+			this.bw = new BackgroundWorker();
+			this.MSFSworker = new BackgroundWorker();
+			this.MSFSworker.WorkerReportsProgress = true;
+			this.MSFSworker.WorkerSupportsCancellation = true;
+			this.MSFSworker.DoWork += this.MSFSworker_DoWork;
+			this.MSFSworker.ProgressChanged += this.ProgressChanged1;
+			this.MSFSworker.RunWorkerCompleted += this.RunWorkerCompleted1;
+			this.SERIALSTATUS = new BackgroundWorker();
+			this.SERIALSTATUS.WorkerReportsProgress = true;
+			this.SERIALSTATUS.WorkerSupportsCancellation = true;
+			this.SERIALSTATUS.DoWork += this.SERIALSTATUS_DoWork;
+			this.SERIALSTATUS.ProgressChanged += this.ProgressChanged;
+			this.SERIALSTATUS.RunWorkerCompleted += this.RunWorkerCompleted;
+			Module1.loadSettings();
+			MyForm.detectCommunity();
+			bool flag = MyForm.addonInstalled("path.txt") || MyForm.addonInstalled("path2024.txt");
+			if (flag)
+			{
+				this.mainPage();
+			}
+			this.SERIALSTATUS.RunWorkerAsync();
+			this.MSFSworker.RunWorkerAsync();
+		}
 
 		/// <summary>
 		/// Each helper below may be called from a worker thread. When InvokeRequired is true it
@@ -798,8 +826,15 @@ namespace Project5
 		{
 		}
 
+		/// <summary>
+		/// The panel link's state: progress 1 while the port answers.
+		/// </summary>
 		private void ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
+			bool flag = e.ProgressPercentage == 1;
+			MyForm.HardwareLED.BackgroundImage = (flag ? this.GREEN.Image : this.RED.Image);
+			bool flag2 = Module1.axr == 1;
+			MyForm.EFIS_LED.BackgroundImage = (flag2 ? this.GREEN.Image : this.RED.Image);
 		}
 
 		/// <summary>
@@ -811,8 +846,13 @@ namespace Project5
 			base.Close();
 		}
 
+		/// <summary>
+		/// The simulator link's state: progress 1 while the add-on's data arrives.
+		/// </summary>
 		private void ProgressChanged1(object sender, ProgressChangedEventArgs e)
 		{
+			bool flag = e.ProgressPercentage == 1;
+			MyForm.AddonLED.BackgroundImage = (flag ? this.GREEN.Image : this.RED.Image);
 		}
 
 		private void MyForm_MouseDown(object sender, MouseEventArgs e)
@@ -1162,6 +1202,8 @@ namespace Project5
 				Module1.resetall_FCU();
 				Module1.closeSerial();
 			}
+			this.SERIALSTATUS.CancelAsync();
+			this.MSFSworker.CancelAsync();
 		}
 
 		/// <summary>
@@ -1182,6 +1224,247 @@ namespace Project5
 				{
 					Module1.ald = 1;
 				}
+			}
+		}
+
+		private void SERIALSTATUS_DoWork(object sender, DoWorkEventArgs e)
+		{
+			Module1.panelLink((BackgroundWorker)sender);
+		}
+
+		private void MSFSworker_DoWork(object sender, DoWorkEventArgs e)
+		{
+			Module1.simulatorLink((BackgroundWorker)sender);
+		}
+
+		/// <summary>
+		/// Reads the simulator's four settings files into the install page: the 2020 row through
+		/// Pathvisible, the 2024 row with the Store version first when both are found.
+		/// </summary>
+		private static void detectCommunity()
+		{
+			string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			string folderPath2 = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+			MyForm.steampath_UserCfg = folderPath + "\\Microsoft Flight Simulator\\UserCfg.opt";
+			MyForm.MSpath_UserCfg = folderPath2 + "\\Packages\\Microsoft.FlightSimulator_8wekyb3d8bbwe\\LocalCache\\UserCfg.opt";
+			MyForm.steampath_UserCfg2024 = folderPath + "\\Microsoft Flight Simulator 2024\\UserCfg.opt";
+			MyForm.MSpath_UserCfg2024 = folderPath2 + "\\Packages\\Microsoft.Limitless_8wekyb3d8bbwe\\LocalCache\\UserCfg.opt";
+			MyForm.steampath = Module1.communityFolder(MyForm.steampath_UserCfg);
+			MyForm.MSpath = Module1.communityFolder(MyForm.MSpath_UserCfg);
+			MyForm.steampath2024 = Module1.communityFolder(MyForm.steampath_UserCfg2024);
+			MyForm.MSpath2024 = Module1.communityFolder(MyForm.MSpath_UserCfg2024);
+			Module1.ali = File.Exists(MyForm.steampath_UserCfg);
+			Module1.axg = File.Exists(MyForm.MSpath_UserCfg);
+			MyForm.Pathvisible();
+			bool flag = File.Exists(MyForm.MSpath_UserCfg2024);
+			bool flag2 = File.Exists(MyForm.steampath_UserCfg2024);
+			MyForm.label5.Visible = false;
+			if (flag)
+			{
+				MyForm.radioButton1.Checked = true;
+				MyForm.textBox1.Text = MyForm.MSpath2024;
+			}
+			else if (flag2)
+			{
+				MyForm.radioButton2.Checked = true;
+				MyForm.textBox1.Text = MyForm.steampath2024;
+			}
+			else
+			{
+				MyForm.label5visible();
+			}
+		}
+
+		/// <summary>
+		/// True when the Community folder saved in the given file by an earlier install holds the
+		/// add-on.
+		/// </summary>
+		private static bool addonInstalled(string fileName)
+		{
+			string path = System.IO.Path.Combine(Module1.docFolder(), fileName);
+			return File.Exists(path) && Directory.Exists(File.ReadAllText(path).Trim() + "\\" + Module1.addonFolder);
+		}
+
+		/// <summary>
+		/// Hides the install page and shows the tabs, the LEDs, Reset and Auto Start, with the FCU tab
+		/// open.
+		/// </summary>
+		private void mainPage()
+		{
+			Control[] array = new Control[]
+			{
+				MyForm.install_progress, MyForm.Install, MyForm.Path, MyForm.Fileexplorer, MyForm.WASM_label1, MyForm.Verify, MyForm.Caution, MyForm.WindowsStore, MyForm.Steam, MyForm.foldernotfound,
+				MyForm.textBox1, MyForm.button1, MyForm.label3, MyForm.label4, MyForm.radioButton1, MyForm.radioButton2, MyForm.label5
+			};
+			for (int i = 0; i < array.Length; i++)
+			{
+				array[i].Visible = false;
+			}
+			MyForm.FCU_tab_invisible();
+			MyForm.EFIS_tab_invisible();
+			MyForm.HardwareLED.Visible = true;
+			MyForm.AddonLED.Visible = true;
+			MyForm.EFIS_LED.Visible = true;
+			MyForm.Reset.Visible = true;
+			MyForm.checkBox1.Visible = true;
+			MyForm.checkBox1.Checked = (Module1.apl == 1);
+			this.FCU_tab_Click(this, EventArgs.Empty);
+		}
+
+		private void FILEEXPLORER_CLICK(object sender, EventArgs e)
+		{
+			bool flag = this.folderBrowserDialog1.ShowDialog() == DialogResult.OK;
+			if (flag)
+			{
+				MyForm.Path.Text = this.folderBrowserDialog1.SelectedPath;
+			}
+		}
+
+		private void button1_Click(object sender, EventArgs e)
+		{
+			bool flag = this.folderBrowserDialog2.ShowDialog() == DialogResult.OK;
+			if (flag)
+			{
+				MyForm.textBox1.Text = this.folderBrowserDialog2.SelectedPath;
+			}
+		}
+
+		private void WINDOWS_CheckedChanged(object sender, EventArgs e)
+		{
+			MyForm.WindowsStore.Checked = true;
+			MyForm.Steam.Checked = false;
+			MyForm.Path.Text = MyForm.MSpath;
+		}
+
+		private void STEAM_CheckedChanged(object sender, EventArgs e)
+		{
+			MyForm.Steam.Checked = true;
+			MyForm.WindowsStore.Checked = false;
+			MyForm.Path.Text = MyForm.steampath;
+		}
+
+		private void ES2024_clicked(object sender, EventArgs e)
+		{
+			MyForm.radioButton1.Checked = true;
+			MyForm.radioButton2.Checked = false;
+			MyForm.textBox1.Text = MyForm.MSpath2024;
+		}
+
+		private void steam2024_clicked(object sender, EventArgs e)
+		{
+			MyForm.radioButton2.Checked = true;
+			MyForm.radioButton1.Checked = false;
+			MyForm.textBox1.Text = MyForm.steampath2024;
+		}
+
+		/// <summary>
+		/// Copies the add-on package into each of the two Community folders that exists, saves each
+		/// folder for the uninstall step (path.txt for 2020, path2024.txt for 2024) and shows the main
+		/// page. With neither folder there, only foldernotfound shows.
+		/// </summary>
+		private void INSTALL_CLICK(object sender, EventArgs e)
+		{
+			string[] array = new string[]
+			{
+				MyForm.Path.Text,
+				MyForm.textBox1.Text
+			};
+			string[] array2 = new string[]
+			{
+				"path.txt",
+				"path2024.txt"
+			};
+			bool flag = !Directory.Exists(array[0]) && !Directory.Exists(array[1]);
+			if (flag)
+			{
+				MyForm.foldernotfoundvisible();
+				return;
+			}
+			string text = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(MyForm).Assembly.Location), Module1.addonFolder);
+			string[] files = Directory.GetFiles(text, "*", SearchOption.AllDirectories);
+			MyForm.install_progressvisible();
+			MyForm.install_progress.Maximum = files.Length * 2;
+			Directory.CreateDirectory(Module1.docFolder());
+			for (int i = 0; i < 2; i++)
+			{
+				bool flag2 = Directory.Exists(array[i]);
+				if (flag2)
+				{
+					foreach (string text2 in files)
+					{
+						string text3 = System.IO.Path.Combine(array[i] + "\\" + Module1.addonFolder, text2.Substring(text.Length + 1));
+						Directory.CreateDirectory(System.IO.Path.GetDirectoryName(text3));
+						File.Copy(text2, text3, true);
+						MyForm.install_progress.Value++;
+					}
+					File.WriteAllText(System.IO.Path.Combine(Module1.docFolder(), array2[i]), array[i]);
+				}
+			}
+			MyForm.install_progress.Value = MyForm.install_progress.Maximum;
+			this.mainPage();
+		}
+
+		private void DEF_CheckedChanged(object sender, EventArgs e)
+		{
+			this.optionChanged(MyForm.Default, ref Module1.arp, 0);
+		}
+
+		private void FD_CheckedChanged(object sender, EventArgs e)
+		{
+			this.optionChanged(MyForm.FD, ref Module1.arp, 1);
+		}
+
+		private void LS_CheckedChanged(object sender, EventArgs e)
+		{
+			this.optionChanged(MyForm.LS, ref Module1.arp, 2);
+		}
+
+		private void to_conf_CheckedChanged(object sender, EventArgs e)
+		{
+			this.optionChanged(MyForm.to_conf, ref Module1.arp, 3);
+		}
+
+		private void efis_def_CheckedChanged(object sender, EventArgs e)
+		{
+			this.optionChanged(MyForm.efis_def, ref Module1.aci, 0);
+		}
+
+		private void efis_alt_CheckedChanged(object sender, EventArgs e)
+		{
+			this.optionChanged(MyForm.efis_alt, ref Module1.aci, 1);
+		}
+
+		private void efis_both_CheckedChanged(object sender, EventArgs e)
+		{
+			this.optionChanged(MyForm.efis_both, ref Module1.atb, 0);
+		}
+
+		private void efis_capt_CheckedChanged(object sender, EventArgs e)
+		{
+			this.optionChanged(MyForm.efis_capt, ref Module1.atb, 1);
+		}
+
+		private void efis_fo_CheckedChanged(object sender, EventArgs e)
+		{
+			this.optionChanged(MyForm.efis_fo, ref Module1.atb, 2);
+		}
+
+		private void checkBox1_CheckedChanged(object sender, EventArgs e)
+		{
+			Module1.apl = (MyForm.checkBox1.Checked ? 1 : 0);
+			Module1.saveSettings();
+		}
+
+		/// <summary>
+		/// An option button that becomes checked stores its value and saves the options at once.
+		/// </summary>
+		private void optionChanged(RadioButton button, ref int setting, int value)
+		{
+			bool @checked = button.Checked;
+			if (@checked)
+			{
+				setting = value;
+				Module1.saveSettings();
 			}
 		}
 	}

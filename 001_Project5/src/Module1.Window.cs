@@ -1,0 +1,109 @@
+using System;
+using System.IO;
+
+/// <summary>
+/// The window's own state and the files it keeps in the user's documents folder: path.txt and
+/// path2024.txt (the Community folders of the last install, which the uninstall step reads) and
+/// settings.txt (the FCU and EFIS options and Auto Start, one NAME=value line each).
+/// </summary>
+internal partial class Module1
+{
+	internal static bool ali;
+
+	internal static bool axg;
+
+	internal static sbyte ams;
+
+	internal static int afr;
+
+	internal static int apl;
+
+	internal static int apb;
+
+	internal static int ald;
+
+	internal static int agj;
+
+	internal static int aof;
+
+	internal static int age;
+
+	internal static int aix;
+
+	internal static int arp;
+
+	internal static int aci;
+
+	/// <summary>
+	/// The add-on package that ships beside Project5.exe and is installed into the Community folder.
+	/// </summary>
+	internal static string addonFolder = "dorviVan_WASM_V2.0.7";
+
+	internal static string docFolder()
+	{
+		return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "dorviVan");
+	}
+
+	/// <summary>
+	/// The Community folder that a simulator settings file names on its InstalledPackagesPath line,
+	/// or null when the file or the line is missing.
+	/// </summary>
+	internal static string communityFolder(string userCfg)
+	{
+		bool flag = File.Exists(userCfg);
+		if (flag)
+		{
+			foreach (string text in File.ReadAllLines(userCfg))
+			{
+				bool flag2 = text.StartsWith("InstalledPackagesPath");
+				if (flag2)
+				{
+					return text.Substring("InstalledPackagesPath".Length).Trim().Trim('"') + "\\Community";
+				}
+			}
+		}
+		return null;
+	}
+
+	internal static void loadSettings()
+	{
+		string path = Path.Combine(Module1.docFolder(), "settings.txt");
+		bool flag = File.Exists(path);
+		if (flag)
+		{
+			foreach (string text in File.ReadAllLines(path))
+			{
+				string[] array = text.Split('=');
+				int num = 0;
+				bool flag2 = array.Length == 2 && int.TryParse(array[1], out num);
+				if (flag2)
+				{
+					switch (array[0])
+					{
+					case "arp":
+						Module1.arp = num;
+						break;
+					case "aci":
+						Module1.aci = num;
+						break;
+					case "atb":
+						Module1.atb = num;
+						break;
+					case "apl":
+						Module1.apl = num;
+						break;
+					}
+				}
+			}
+		}
+	}
+
+	internal static void saveSettings()
+	{
+		Directory.CreateDirectory(Module1.docFolder());
+		File.WriteAllText(Path.Combine(Module1.docFolder(), "settings.txt"), string.Concat(new string[]
+		{
+			"arp=", Module1.arp.ToString(), "\naci=", Module1.aci.ToString(), "\natb=", Module1.atb.ToString(), "\napl=", Module1.apl.ToString(), "\n"
+		}));
+	}
+}
