@@ -181,6 +181,7 @@ namespace Project5
 			{
 				MyForm.firmwareversion.Visible = true;
 				MyForm.firmwareversion.Text = value;
+				MyForm.firmwareversion.Refresh();
 			}
 		}
 
