@@ -1381,7 +1381,7 @@ namespace Project5
 				MyForm.foldernotfoundvisible();
 				return;
 			}
-			string text = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(MyForm).Assembly.Location), Module1.addonFolder);
+			string text = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Module1.addonFolder);
 			string[] files = Directory.GetFiles(text, "*", SearchOption.AllDirectories);
 			MyForm.install_progressvisible();
 			MyForm.install_progress.Maximum = files.Length * 2;
