@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -13,7 +14,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Starts the program as its Main does, on a UI thread of its own, in a HOME that the README's
+    // Starts the program as its Main does, on the tests' UI thread, in a HOME that the README's
     // test command points at a scratch folder. Each run begins with the simulator's settings files,
     // the saved files and every Module1 value cleared.
     public sealed class ProgramRun : IDisposable
@@ -21,14 +22,29 @@ namespace Tests
         public static readonly string Home = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
         public static readonly string Repo = FindRepo();
         public MyForm Form;
-        private readonly Thread thread;
+        private readonly ManualResetEventSlim ended = new ManualResetEventSlim();
+
+        // Mono's WinForms posts the workers' progress to the first thread that ran a window, so
+        // every run of the program takes its turn on that one thread.
+        private static readonly BlockingCollection<Action> turns = new BlockingCollection<Action>();
+        private static readonly Thread uiThread = StartUiThread();
 
         public ProgramRun(params string[] args)
         {
-            thread = new Thread(() => Program.Main(args));
+            turns.Add(() =>
+            {
+                try { Program.Main(args); }
+                finally { ended.Set(); }
+            });
+            Wait(() => (Form = Application.OpenForms.OfType<MyForm>().FirstOrDefault()) != null && Form.IsHandleCreated || ended.IsSet);
+        }
+
+        private static Thread StartUiThread()
+        {
+            var thread = new Thread(() => { foreach (Action turn in turns.GetConsumingEnumerable()) turn(); }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Wait(() => (Form = Application.OpenForms.OfType<MyForm>().FirstOrDefault()) != null && Form.IsHandleCreated || !thread.IsAlive);
+            return thread;
         }
 
         public static unsafe void Clean()
@@ -67,7 +83,7 @@ namespace Tests
 
         public bool Closed(int ms = 5000)
         {
-            return thread.Join(ms);
+            return ended.Wait(ms);
         }
 
         public T Ui<T>(Func<T> f)
@@ -102,22 +118,22 @@ namespace Tests
             return typeof(MyForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
         }
 
-        public static void Wait(Func<bool> done, int ms = 10000)
+        public static void Wait(Func<bool> done, int ms = 10000, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!done())
             {
                 if (watch.ElapsedMilliseconds > ms)
-                    throw new TimeoutException();
+                    throw new TimeoutException("waited at line " + line);
                 Thread.Sleep(20);
             }
         }
 
         public void Dispose()
         {
-            if (thread.IsAlive)
+            if (!ended.IsSet)
                 Ui(() => Form.Close());
-            thread.Join(5000);
+            ended.Wait(5000);
             // The links' workers stop within a second of the window closing.
             Thread.Sleep(1200);
         }
