@@ -29,12 +29,21 @@ namespace Tests
         {
             using (var run = new ProgramRun())
             {
-                Point start = run.Ui(() => run.Form.Location);
                 run.Handler("dialog_DOWN", ProgramRun.Mouse(MouseButtons.Left, 100, 10));
-                run.Handler("dialog_MOVE", ProgramRun.Mouse(MouseButtons.Left, 150, 30));
+                Point[] moved = run.Ui(() =>
+                {
+                    Point before = run.Form.Location;
+                    run.Handler("dialog_MOVE", ProgramRun.Mouse(MouseButtons.Left, 150, 30));
+                    return new[] { before, run.Form.Location };
+                });
+                Assert.Equal(new Point(moved[0].X + 50, moved[0].Y + 20), moved[1]);
                 run.Handler("dialog_UP", ProgramRun.Mouse(MouseButtons.Left, 150, 30));
-                run.Handler("dialog_MOVE", ProgramRun.Mouse(MouseButtons.Left, 300, 300));
-                Assert.Equal(new Point(start.X + 50, start.Y + 20), run.Ui(() => run.Form.Location));
+                Assert.Equal(moved[1], run.Ui(() =>
+                {
+                    run.Form.Location = moved[1];
+                    run.Handler("dialog_MOVE", ProgramRun.Mouse(MouseButtons.Left, 300, 300));
+                    return run.Form.Location;
+                }));
             }
         }
 
