@@ -52,6 +52,9 @@ namespace Tests
         {
             using (var run = new ProgramRun())
             {
+                // Minimize is pressed on a window already on the screen: the window manager
+                // ignores a minimize asked for before it has mapped the window.
+                System.Threading.Thread.Sleep(1500);
                 run.Handler("Minimize_Release", ProgramRun.Mouse(MouseButtons.Left));
                 var tray = (NotifyIcon)run.Field("notifyIcon1");
                 ProgramRun.Wait(() => run.Ui(() => run.Form.WindowState) == FormWindowState.Minimized);
