@@ -33,7 +33,7 @@ namespace Tests
                 Assert.Equal(message, run.Get<Label>("Verify").Text);
                 Assert.Equal(chosen == "Steam", run.Get<RadioButton>("Steam").Checked);
                 Assert.Equal(chosen == "WindowsStore", run.Get<RadioButton>("WindowsStore").Checked);
-                string path = run.Get<TextBox>("Path").Text;
+                string path = run.Ui(() => run.Get<TextBox>("Path").Text);
                 Assert.Equal(chosen == "Steam" ? steamFolder : chosen == "WindowsStore" ? storeFolder : path, path);
                 Assert.StartsWith(chosen == null ? "Unable to locate" : "/sim/", path);
                 Assert.Equal(steam, Module1.ali);
@@ -53,7 +53,7 @@ namespace Tests
                 Assert.False(run.Ui(() => run.Get<Label>("label5").Visible));
                 Assert.True(run.Get<RadioButton>("radioButton1").Checked);
                 Assert.False(run.Get<RadioButton>("radioButton2").Checked);
-                Assert.Equal(store, run.Get<TextBox>("textBox1").Text);
+                Assert.Equal(store, run.Ui(() => run.Get<TextBox>("textBox1").Text));
             }
         }
 
@@ -68,14 +68,14 @@ namespace Tests
                 run.Ui(() => run.Get<RadioButton>("Steam").PerformClick());
                 Assert.True(run.Get<RadioButton>("Steam").Checked);
                 Assert.False(run.Get<RadioButton>("WindowsStore").Checked);
-                Assert.Equal(steam, run.Get<TextBox>("Path").Text);
+                Assert.Equal(steam, run.Ui(() => run.Get<TextBox>("Path").Text));
                 run.Ui(() => run.Get<RadioButton>("WindowsStore").PerformClick());
                 Assert.False(run.Get<RadioButton>("Steam").Checked);
-                Assert.Equal(store, run.Get<TextBox>("Path").Text);
+                Assert.Equal(store, run.Ui(() => run.Get<TextBox>("Path").Text));
                 run.Ui(() => run.Get<RadioButton>("radioButton1").PerformClick());
                 run.Ui(() => run.Get<RadioButton>("radioButton2").PerformClick());
                 Assert.False(run.Get<RadioButton>("radioButton1").Checked);
-                Assert.Equal(steam24, run.Get<TextBox>("textBox1").Text);
+                Assert.Equal(steam24, run.Ui(() => run.Get<TextBox>("textBox1").Text));
             }
         }
 

@@ -26,7 +26,9 @@ namespace Tests
 
         // Mono's WinForms posts the workers' progress to the first thread that ran a window, so
         // every run of the program takes its turn on that one thread.
+        // Calls go through a control of that thread's own, since changing ShowInTaskbar recreates the form's handle.
         private static readonly BlockingCollection<Action> turns = new BlockingCollection<Action>();
+        private static Control invoker;
         private static readonly Thread uiThread = StartUiThread();
 
         public ProgramRun(params string[] args)
@@ -41,7 +43,12 @@ namespace Tests
 
         private static Thread StartUiThread()
         {
-            var thread = new Thread(() => { foreach (Action turn in turns.GetConsumingEnumerable()) turn(); }) { IsBackground = true };
+            var thread = new Thread(() =>
+            {
+                invoker = new Control();
+                invoker.CreateControl();
+                foreach (Action turn in turns.GetConsumingEnumerable()) turn();
+            }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             return thread;
@@ -88,12 +95,17 @@ namespace Tests
 
         public T Ui<T>(Func<T> f)
         {
-            return (T)Form.Invoke(f);
+            if (!invoker.InvokeRequired)
+                return f();
+            IAsyncResult call = invoker.BeginInvoke(f);
+            if (!call.AsyncWaitHandle.WaitOne(30000))
+                throw new TimeoutException("the program's UI thread did not answer");
+            return (T)invoker.EndInvoke(call);
         }
 
         public void Ui(Action a)
         {
-            Form.Invoke(a);
+            Ui<object>(() => { a(); return null; });
         }
 
         // Runs one of the window's event handlers on its UI thread, as the control that raises it would.

@@ -30,20 +30,21 @@ namespace Tests
             using (var run = new ProgramRun())
             {
                 run.Handler("dialog_DOWN", ProgramRun.Mouse(MouseButtons.Left, 100, 10));
-                Point[] moved = run.Ui(() =>
+                // The window manager places a new window on its own and may answer a move later:
+                // the drag starts once the window is on the screen, and the test waits for the move.
+                System.Threading.Thread.Sleep(1500);
+                Point cursor = run.Ui(() =>
                 {
-                    Point before = run.Form.Location;
+                    Point point = run.Form.PointToScreen(new Point(150, 30));
                     run.Handler("dialog_MOVE", ProgramRun.Mouse(MouseButtons.Left, 150, 30));
-                    return new[] { before, run.Form.Location };
+                    return point;
                 });
-                Assert.Equal(new Point(moved[0].X + 50, moved[0].Y + 20), moved[1]);
+                Point grabbed = new Point(cursor.X - 100, cursor.Y - 10);
+                ProgramRun.Wait(() => run.Ui(() => run.Form.Location) == grabbed);
                 run.Handler("dialog_UP", ProgramRun.Mouse(MouseButtons.Left, 150, 30));
-                Assert.Equal(moved[1], run.Ui(() =>
-                {
-                    run.Form.Location = moved[1];
-                    run.Handler("dialog_MOVE", ProgramRun.Mouse(MouseButtons.Left, 300, 300));
-                    return run.Form.Location;
-                }));
+                run.Handler("dialog_MOVE", ProgramRun.Mouse(MouseButtons.Left, 300, 300));
+                System.Threading.Thread.Sleep(500);
+                Assert.Equal(grabbed, run.Ui(() => run.Form.Location));
             }
         }
 
