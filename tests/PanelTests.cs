@@ -105,6 +105,7 @@ namespace Tests
                     run.Handler("RESET_DOWN", ProgramRun.Mouse(MouseButtons.Left));
                     return new[] { run.Get<Button>("HardwareLED").BackgroundImage, run.Get<Button>("EFIS_LED").BackgroundImage, run.Get<Button>("AddonLED").BackgroundImage };
                 });
+                Assert.DoesNotContain(null, blank);
                 Assert.DoesNotContain(Image(run, "GREEN"), blank);
                 Assert.DoesNotContain(Image(run, "RED"), blank);
                 ProgramRun.Wait(() => panel.Lines().Contains("RESET=DISPLAY"));

@@ -6,10 +6,7 @@ using System.Threading;
 using Project5;
 
 /// <summary>
-/// The panel link. The panel and the program exchange text lines. The panel reports one or more
-/// NAME=value fields per line, separated by spaces: KNOB (the knob or switch last moved, LLH),
-/// STATUS, SPD, HDG, ALT, VS, BARO, ALTSTEP, ALTSTEPLARGE, EFIS (1 while an EFIS unit is attached)
-/// and BUILD (the firmware build date). The program sends one NAME=value line per command.
+/// The panel link: text lines both ways, as README.md's stand-ins section lists them.
 /// </summary>
 internal partial class Module1
 {

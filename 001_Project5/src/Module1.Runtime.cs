@@ -3,10 +3,8 @@ using System.Runtime.InteropServices;
 using System.Threading;
 
 /// <summary>
-/// The C++ library and module start-up members that Module1.cs calls and no other file holds. A
-/// string is 32 bytes: 16 bytes that hold the characters themselves while they fit (15 narrow or 7
-/// wide characters and the terminator) or else a pointer to them on the heap, then the size and the
-/// capacity, as StringValPtr and WstringValPtr read it. No job of the program reaches these.
+/// The C++ library and module start-up members that Module1.cs calls and no other file holds. No
+/// job of the program reaches these. Strings have the layout that NativeTypes.cs gives std.StringVal.
 /// </summary>
 internal partial class Module1
 {
@@ -63,8 +61,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Appends count characters of width bytes each to a narrow (width 1) or wide (width 2) string,
-	/// moving it to a larger heap block when its capacity is too small.
+	/// Appends count characters of width (1 or 2) bytes, moving the string to a larger heap block as needed.
 	/// </summary>
 	internal unsafe static void AppendChars(void* b, void* src, ulong count, ulong width)
 	{
@@ -142,8 +139,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Frees every node of a tree and then its head. A node holds left, parent and right pointers,
-	/// a colour byte and an is-nil byte; the head's parent is the root.
+	/// Frees a tree's nodes (left, parent, right, colour, is-nil) and its head, whose parent is the root.
 	/// </summary>
 	internal unsafe static void Tidy(ulong head)
 	{
