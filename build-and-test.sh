@@ -1,11 +1,10 @@
 #!/usr/bin/env bash
-# Builds everything, the stand-ins in stubs/ included, and runs the tests under Mono.
-# Needs a display: run it as `xvfb-run -a ./build-and-test.sh` where there is none.
+# Builds everything, stubs/ included, and runs the tests under Mono: `xvfb-run -a ./build-and-test.sh`.
 set -euo pipefail
 cd "$(dirname "$0")"
 stubs/build.sh
 dotnet build tests/Tests.csproj
-# The tests start the program in a scratch HOME; minimizing to the tray needs a window manager.
+# A scratch HOME; minimizing to the tray needs a window manager.
 scratch=$(mktemp -d)
 openbox >/dev/null 2>&1 &
 wm=$!

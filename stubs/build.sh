@@ -1,7 +1,5 @@
 #!/usr/bin/env bash
-# build.sh - builds the stand-ins for kernel32 (serial port) and SimConnect on
-# this Linux machine, written for this program: stubs/lib/libkernel32.so and
-# stubs/lib/libSimConnect.so. Safe to re-run from any directory.
+# build.sh - builds the kernel32 (serial port) and SimConnect stand-ins into stubs/lib.
 set -euo pipefail
 cd "$(dirname "${BASH_SOURCE[0]}")"
 mkdir -p lib

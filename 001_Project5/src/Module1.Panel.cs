@@ -35,8 +35,7 @@ internal partial class Module1
 	internal static int altitudeStepLarge;
 
 	/// <summary>
-	/// Opens a port such as \\.\COM3 at 115200 baud, 8 data bits, no parity, one stop bit, with
-	/// reads that give up after 200 ms. Returns null when the port can't be opened.
+	/// 115200 baud 8N1, reads that give up after 200 ms; null when the port can't be opened.
 	/// </summary>
 	internal unsafe static void* openSerial(string port)
 	{
@@ -192,8 +191,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Takes one report line from the panel, then runs the sync with the values it carried. A field
-	/// whose name is not known, or whose value is not a number, changes nothing.
+	/// One report line, then the sync; an unknown name or a value that is no number changes nothing.
 	/// </summary>
 	internal static void panelReport(string line)
 	{
@@ -252,9 +250,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The SERIALSTATUS worker: finds the panel on COM1..COM20, reads its reports while test()
-	/// finds the port answering, and closes and looks again when it stops answering. Progress 1
-	/// means the panel link is up.
+	/// The SERIALSTATUS worker: finds the panel on COM1..COM20 and reads it while test() answers;
+	/// progress 1 while the link is up.
 	/// </summary>
 	internal unsafe static void panelLink(BackgroundWorker worker)
 	{

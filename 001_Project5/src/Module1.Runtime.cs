@@ -107,9 +107,6 @@ internal partial class Module1
 		Module1.AppendChars(b, Module1.StringValPtr((std.StringVal*)_Right), *(ulong*)((byte*)_Right + 16), 1UL);
 	}
 
-	/// <summary>
-	/// Assigns the characters from the iterator's position up to the terminating zero.
-	/// </summary>
 	internal unsafe static std.NarrowString* StringAssignRange(std.NarrowString* b, std.PathIterator* _Right)
 	{
 		sbyte* ptr = Module1.PathIteratorDeref(_Right);
@@ -123,9 +120,6 @@ internal partial class Module1
 		return b;
 	}
 
-	/// <summary>
-	/// Frees a heap block and leaves the string empty with its inline buffer.
-	/// </summary>
 	internal unsafe static void Tidy(std.NarrowString* b)
 	{
 		bool flag = *(ulong*)((byte*)b + 24) >= 16UL;
@@ -190,9 +184,6 @@ internal partial class Module1
 		}
 	}
 
-	/// <summary>
-	/// Joins two paths with one backslash between them.
-	/// </summary>
 	internal unsafe static void WstringAppendPath(std.Wstring* b, std.Wstring* _Right)
 	{
 		ulong num = *(ulong*)((byte*)b + 16);

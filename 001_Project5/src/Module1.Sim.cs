@@ -5,8 +5,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 
 /// <summary>
-/// The simulator link. The add-on in the simulator shares its values as one client data area;
-/// addonDataNames gives their order there, each a 32-bit integer or float as its field here.
+/// The simulator link. The add-on shares its values as one client data area, in addonDataNames order.
 /// </summary>
 internal partial class Module1
 {
@@ -206,8 +205,7 @@ internal partial class Module1
 	};
 
 	/// <summary>
-	/// The barometer side setting, 0 both, 1 captain (left), 2 first officer (right): the same
-	/// value that the EFIS tab keeps as atb.
+	/// 0 both, 1 captain (left), 2 first officer (right): the EFIS tab's atb.
 	/// </summary>
 	internal static int baroSide
 	{
@@ -222,8 +220,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Runs after each panel report while both links are up: the sync of the aircraft the add-on
-	/// reports, then the panel display of each channel that the sync asked to resync.
+	/// After each panel report while both links are up: the sync, then each resync it asked for.
 	/// </summary>
 	internal static void syncReport(int status)
 	{
@@ -292,9 +289,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The MSFSworker: opens SimConnect until the simulator answers, asks for the add-on's client
-	/// data whenever it changes and copies it into the fields named in addonDataNames. Progress 1
-	/// means data has arrived on the open link. A lost link runs syncoff() and opens again; the
+	/// The MSFSworker; progress 1 while data arrives. A lost link runs syncoff() and opens again; the
 	/// simulator quitting runs syncoff() and ends the worker.
 	/// </summary>
 	internal unsafe static void simulatorLink(BackgroundWorker worker)

@@ -2,9 +2,8 @@ using System;
 using System.IO;
 
 /// <summary>
-/// The window's own state and the files it keeps in the user's documents folder: path.txt and
-/// path2024.txt (the Community folders of the last install, which the uninstall step reads) and
-/// settings.txt (the FCU and EFIS options and Auto Start, one NAME=value line each).
+/// The window's state and its files in the documents folder: path.txt, path2024.txt (read by the
+/// uninstall step) and settings.txt.
 /// </summary>
 internal partial class Module1
 {
@@ -34,9 +33,6 @@ internal partial class Module1
 
 	internal static int aci;
 
-	/// <summary>
-	/// The add-on package that ships beside Project5.exe and is installed into the Community folder.
-	/// </summary>
 	internal static string addonFolder = "dorviVan_WASM_V2.0.7";
 
 	internal static string docFolder()
@@ -45,8 +41,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The Community folder that a simulator settings file names on its InstalledPackagesPath line,
-	/// or null when the file or the line is missing.
+	/// The Community folder under a settings file's InstalledPackagesPath, or null.
 	/// </summary>
 	internal static string communityFolder(string userCfg)
 	{

@@ -1,9 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 
-// The native types that Module1.cs names and no other file holds. Most are only ever used
-// through pointers, so they are declared in their plainest form; the serial port and SimConnect
-// structs that the program reads carry their real layouts.
+// The native types that Module1.cs names and no other file holds; those the program reads carry
+// their real layouts.
 
 internal struct _iobuf
 {
@@ -198,7 +197,7 @@ internal enum SIMCONNECT_CLIENT_DATA_PERIOD
 }
 
 /// <summary>
-/// The header of every message SimConnect_GetNextDispatch hands back; only dwID is read.
+/// The header of each message SimConnect_GetNextDispatch hands back.
 /// </summary>
 [StructLayout(LayoutKind.Explicit)]
 internal struct SIMCONNECT_RECV
@@ -208,7 +207,7 @@ internal struct SIMCONNECT_RECV
 }
 
 /// <summary>
-/// A client data message (SIMCONNECT_RECV_ID_CLIENT_DATA); the data block starts at dwData.
+/// A client data message; the data starts at dwData.
 /// </summary>
 [StructLayout(LayoutKind.Explicit)]
 internal struct SIMCONNECT_RECV_CLIENT_DATA
@@ -267,9 +266,6 @@ namespace CrtImplementationDetails
 		}
 	}
 
-	/// <summary>
-	/// Runs the registered handlers when the application domain unloads or the process exits.
-	/// </summary>
 	internal class ModuleUninitializer
 	{
 		internal static ModuleUninitializer _ModuleUninitializer = new ModuleUninitializer();
@@ -344,8 +340,7 @@ namespace std
 	}
 
 	/// <summary>
-	/// Narrow and wide strings share one 32-byte layout: 16 bytes that hold either the characters
-	/// themselves or a pointer to them on the heap, then the size and the capacity.
+	/// Strings: 16 bytes of characters or a heap pointer to them, then size and capacity.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	internal struct NarrowString

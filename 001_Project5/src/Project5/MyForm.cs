@@ -827,9 +827,6 @@ namespace Project5
 		{
 		}
 
-		/// <summary>
-		/// The panel link's state: progress 1 while the port answers.
-		/// </summary>
 		private void ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
 			bool flag = e.ProgressPercentage == 1;
@@ -847,9 +844,6 @@ namespace Project5
 			base.Close();
 		}
 
-		/// <summary>
-		/// The simulator link's state: progress 1 while the add-on's data arrives.
-		/// </summary>
 		private void ProgressChanged1(object sender, ProgressChangedEventArgs e)
 		{
 			bool flag = e.ProgressPercentage == 1;
@@ -1239,8 +1233,7 @@ namespace Project5
 		}
 
 		/// <summary>
-		/// Reads the simulator's four settings files into the install page: the 2020 row through
-		/// Pathvisible, the 2024 row with the Store version first when both are found.
+		/// The four settings files: the 2020 row through Pathvisible, the 2024 row Store first.
 		/// </summary>
 		private static void detectCommunity()
 		{
@@ -1277,8 +1270,7 @@ namespace Project5
 		}
 
 		/// <summary>
-		/// True when the Community folder saved in the given file by an earlier install holds the
-		/// add-on.
+		/// True when the Community folder that an earlier install saved in fileName holds the add-on.
 		/// </summary>
 		private static bool addonInstalled(string fileName)
 		{
@@ -1287,8 +1279,7 @@ namespace Project5
 		}
 
 		/// <summary>
-		/// Hides the install page and shows the tabs, the LEDs, Reset and Auto Start, with the FCU tab
-		/// open.
+		/// The install page hidden; tabs, LEDs, Reset and Auto Start shown, the FCU tab open.
 		/// </summary>
 		private void mainPage()
 		{
@@ -1359,9 +1350,8 @@ namespace Project5
 		}
 
 		/// <summary>
-		/// Copies the add-on package into each of the two Community folders that exists, saves each
-		/// folder for the uninstall step (path.txt for 2020, path2024.txt for 2024) and shows the main
-		/// page. With neither folder there, only foldernotfound shows.
+		/// Copies the add-on into each Community folder that exists and saves it for the uninstall
+		/// step; with neither there, only foldernotfound shows.
 		/// </summary>
 		private void INSTALL_CLICK(object sender, EventArgs e)
 		{
@@ -1456,9 +1446,6 @@ namespace Project5
 			Module1.saveSettings();
 		}
 
-		/// <summary>
-		/// An option button that becomes checked stores its value and saves the options at once.
-		/// </summary>
 		private void optionChanged(RadioButton button, ref int setting, int value)
 		{
 			bool @checked = button.Checked;
