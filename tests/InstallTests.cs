@@ -114,5 +114,15 @@ namespace Tests
 				Assert.False(Directory.Exists(Path.Combine(ProgramRun.Home, "nowhere")));
 			}
 		}
+
+		[Fact]
+		public unsafe void A_wide_string_iterator_indexed_by_an_offset_reads_that_char()
+		{
+			fixed (char* text = "Community")
+			{
+				char* it = text;
+				Assert.Equal('m', *Module1.WstringConstIteratorIndex((std.WstringConstIterator*)(&it), 2L));
+			}
+		}
 	}
 }

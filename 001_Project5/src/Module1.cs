@@ -2541,7 +2541,7 @@ internal partial class Module1
 
 	internal unsafe static char* WstringConstIteratorIndex(std.WstringConstIterator* _It, long _Off)
 	{
-		return *(char**)_It;
+		return *(char**)_It + _Off;
 	}
 
 	internal unsafe static std.NarrowString* StringAssignIterator(std.NarrowString* b, std.PathIterator* _Right)
