@@ -36,8 +36,8 @@ namespace Tests
 				string path = run.Ui(() => run.Get<TextBox>("Path").Text);
 				Assert.Equal(chosen == "Steam" ? steamFolder : chosen == "WindowsStore" ? storeFolder : path, path);
 				Assert.StartsWith(chosen == null ? "Unable to locate" : "/sim/", path);
-				Assert.Equal(steam, Module1.ali);
-				Assert.Equal(store, Module1.axg);
+				Assert.Equal(steam, Module1.steamFound);
+				Assert.Equal(store, Module1.storeFound);
 			}
 		}
 

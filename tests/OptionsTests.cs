@@ -24,7 +24,7 @@ namespace Tests
 		// A new process starts with the options at 0.
 		private static void Restart()
 		{
-			foreach (string name in new[] { "arp", "aci", "atb", "apl" })
+			foreach (string name in new[] { "fcuOption", "efisOption", "baroSide", "autoStart" })
 				typeof(Module1).GetField(name, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, 0);
 		}
 
@@ -34,10 +34,10 @@ namespace Tests
 			Installed();
 			using (var run = new ProgramRun())
 			{
-				Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { Module1.arp, Module1.aci, Module1.atb, Module1.apl });
+				Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { Module1.fcuOption, Module1.efisOption, Module1.baroSide, Module1.autoStart });
 				Assert.True(run.Get<RadioButton>("Default").Checked);
 				Assert.False(run.Get<CheckBox>("checkBox1").Checked);
-				Module1.axr = 1;
+				Module1.efisAttached = 1;
 				run.Handler("EFIS_tab_Click");
 				Assert.True(run.Get<RadioButton>("efis_both").Checked);
 			}
@@ -52,7 +52,7 @@ namespace Tests
 			Restart();
 			using (var run = new ProgramRun())
 			{
-				Assert.Equal(1, Module1.arp);
+				Assert.Equal(1, Module1.fcuOption);
 				Assert.True(run.Get<RadioButton>("FD").Checked);
 				Assert.False(run.Get<RadioButton>("Default").Checked);
 			}
@@ -69,7 +69,7 @@ namespace Tests
 				using (var run = new ProgramRun())
 				{
 					panel.Send("EFIS=1");
-					ProgramRun.Wait(() => Module1.axr == 1 && Module1.simLink == 1);
+					ProgramRun.Wait(() => Module1.efisAttached == 1 && Module1.simLink == 1);
 					run.Handler("EFIS_tab_Click");
 					Assert.True(run.Ui(() => new[] { "efis_def", "efis_alt", "efis_both", "efis_capt", "efis_fo" }.All(n => run.Get<RadioButton>(n).Visible)));
 					run.Ui(() => run.Get<RadioButton>("efis_capt").PerformClick());
@@ -102,7 +102,7 @@ namespace Tests
 			Restart();
 			using (var run = new ProgramRun("autostart"))
 				Assert.True(run.Closed());
-			Module1.afr = 0;
+			Module1.autoStarted = 0;
 			using (var run = new ProgramRun())
 			{
 				Assert.False(run.Closed(1000));

@@ -33,10 +33,10 @@ namespace Tests
 					panel.Send("BUILD=2024-05-01 EFIS=1");
 					ProgramRun.Wait(() => Led(run, "HardwareLED") == Image(run, "GREEN") && Led(run, "EFIS_LED") == Image(run, "GREEN"));
 					Assert.Equal("FCU Firmware build date: 2024-05-01", run.Ui(() => run.Get<Label>("firmwareversion").Text));
-					Assert.Equal(1, Module1.abv);
+					Assert.Equal(1, Module1.serialOpen);
 				}
 				ProgramRun.Wait(() => Led(run, "HardwareLED") == Image(run, "RED") && Led(run, "EFIS_LED") == Image(run, "RED"));
-				Assert.Equal(0, Module1.abv);
+				Assert.Equal(0, Module1.serialOpen);
 				using (var panel = new Panel())
 					ProgramRun.Wait(() => Led(run, "HardwareLED") == Image(run, "GREEN"));
 			}
@@ -50,7 +50,7 @@ namespace Tests
 			{
 				panel.Send("KNOB=3 HDG=120 SPD=250.5 ALT=12000 VS=-700 BARO=1013 ALTSTEP=10 STATUS=3");
 				ProgramRun.Wait(() => Module1.panelStatus == 3);
-				Assert.Equal(new float[] { 3, 120, 250.5f, 12000, -700, 1013, 10 }, new float[] { Module1.LLH, Module1.panelHeading, Module1.panelSpeed, Module1.panelAltitude, Module1.panelVerticalSpeed, Module1.panelBaro, Module1.altitudeStep });
+				Assert.Equal(new float[] { 3, 120, 250.5f, 12000, -700, 1013, 10 }, new float[] { Module1.lastKnob, Module1.panelHeading, Module1.panelSpeed, Module1.panelAltitude, Module1.panelVerticalSpeed, Module1.panelBaro, Module1.altitudeStep });
 				panel.Send("HEADING=90 HDG=abc ALT SPD=");
 				panel.Send("STATUS=4");
 				ProgramRun.Wait(() => Module1.panelStatus == 4);
@@ -68,12 +68,12 @@ namespace Tests
 			using (var panel = new Panel())
 			using (var run = new ProgramRun())
 			{
-				ProgramRun.Wait(() => Module1.abv == 1);
+				ProgramRun.Wait(() => Module1.serialOpen == 1);
 				run.Handler(handler, ProgramRun.Mouse(MouseButtons.Left));
 				Assert.True(run.Closed());
 				ProgramRun.Wait(() => panel.Lines().Length >= Shutdown.Length);
 				Assert.Equal(Shutdown, panel.Lines());
-				Assert.Equal(0, Module1.abv);
+				Assert.Equal(0, Module1.serialOpen);
 				Assert.True(Module1.test() < 0);
 			}
 		}
@@ -84,8 +84,8 @@ namespace Tests
 			using (var panel = new Panel())
 			using (var run = new ProgramRun())
 			{
-				ProgramRun.Wait(() => Module1.abv == 1);
-				Module1.abv = 0;
+				ProgramRun.Wait(() => Module1.serialOpen == 1);
+				Module1.serialOpen = 0;
 				run.Handler("Close_Release", ProgramRun.Mouse(MouseButtons.Left));
 				Assert.True(run.Closed());
 				System.Threading.Thread.Sleep(500);

@@ -60,16 +60,16 @@ namespace Tests
 					Directory.Delete(Path.Combine(Home, dir), true);
 			}
 			// Named one by one: listing Module1's fields trips Mono over its function pointers.
-			string[] names = Module1.addonDataNames.Concat(("abv axr LLH panelStatus panelSpeed panelHeading panelAltitude panelVerticalSpeed panelBaro altitudeStep altitudeStepLarge " +
-				"simLink bruteForceEnabled efisSync atb ndSyncBlocked spd_initial_brute hdg_initial_brute alt_initial_brute vs_initial_brute baro_initial_brute " +
+			string[] names = Module1.addonDataNames.Concat(("serialOpen efisAttached lastKnob panelStatus panelSpeed panelHeading panelAltitude panelVerticalSpeed panelBaro altitudeStep altitudeStepLarge " +
+				"simLink bruteForceEnabled efisSync baroSide ndSyncBlocked spd_initial_brute hdg_initial_brute alt_initial_brute vs_initial_brute baro_initial_brute " +
 				"spdResyncNeeded spdResyncPending hdgResyncNeeded altResyncNeeded vsResyncNeeded vsResyncPending baroResyncNeeded altitudeUpperLimit altitudeLowerLimit " +
-				"toggleASent toggleBSent afr apl apb ald agj aof age aix arp aci ali axg").Split(' ')).ToArray();
+				"toggleASent toggleBSent autoStarted autoStart efisTabActive ald agj aof age aix fcuOption efisOption steamFound storeFound").Split(' ')).ToArray();
 			foreach (string name in names)
 			{
 				FieldInfo field = typeof(Module1).GetField(name, BindingFlags.Static | BindingFlags.NonPublic);
 				field.SetValue(null, Activator.CreateInstance(field.FieldType));
 			}
-			Module1.p1 = null;
+			Module1.comPort = null;
 		}
 
 		public static string UserCfg(string relative, string packages)

@@ -16,7 +16,7 @@ namespace Tests
 		{
 			sim.Set(values);
 			var run = new ProgramRun();
-			ProgramRun.Wait(() => Module1.abv == 1 && Module1.simLink == 1);
+			ProgramRun.Wait(() => Module1.serialOpen == 1 && Module1.simLink == 1);
 			return run;
 		}
 

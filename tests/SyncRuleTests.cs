@@ -40,22 +40,22 @@ namespace Tests
 		[Fact]
 		public void FSL_steps_only_inside_ten_and_rounds_a_fraction_up()
 		{
-			Module1.LLH = 13;
+			Module1.lastKnob = 13;
 			Module1.fslSpeed = 200;
 			Module1.panelSpeed = 210;
 			Assert.Empty(Run(Module1.FSL_brute_force));
 			Module1.panelSpeed = 209;
 			Assert.Equal(Times(9, "794 0"), Run(Module1.FSL_brute_force));
-			Module1.LLH = 21;
+			Module1.lastKnob = 21;
 			Module1.panelVerticalSpeed = -250;
 			Assert.Equal(Times(3, "807 0"), Run(Module1.FSL_brute_force));
 			Module1.fslVsHundreds = 1;
 			Module1.fslVerticalSpeed = -5;
 			Module1.panelVerticalSpeed = -200;
 			Assert.Equal(Times(3, "806 0"), Run(Module1.FSL_brute_force));
-			Module1.LLH = 90;
+			Module1.lastKnob = 90;
 			Assert.Empty(Run(Module1.FSL_brute_force));
-			Module1.LLH = 21;
+			Module1.lastKnob = 21;
 			Module1.bruteForceEnabled = 0;
 			Assert.Empty(Run(Module1.FSL_brute_force));
 		}
@@ -63,7 +63,7 @@ namespace Tests
 		[Fact]
 		public void FSL_folds_the_heading_across_north()
 		{
-			Module1.LLH = 4;
+			Module1.lastKnob = 4;
 			Module1.fslHeading = 358;
 			Module1.panelHeading = 2;
 			Assert.Equal(Times(4, "798 0"), Run(Module1.FSL_brute_force));
@@ -75,7 +75,7 @@ namespace Tests
 		[Fact]
 		public void FSL_altitude_counts_hundreds_or_thousands_with_a_step_of_ten()
 		{
-			Module1.LLH = 17;
+			Module1.lastKnob = 17;
 			Module1.fslAltitude = 11500;
 			Module1.panelAltitude = 12000;
 			Assert.Equal(Times(5, "802 0"), Run(Module1.FSL_brute_force));
@@ -88,7 +88,7 @@ namespace Tests
 		[Fact]
 		public void FSL_steps_the_barometer_of_the_chosen_side()
 		{
-			Module1.LLH = 101;
+			Module1.lastKnob = 101;
 			Module1.panelBaro = 1013;
 			Module1.leftBaro = 1011;
 			Module1.rightBaro = 1015;
@@ -104,7 +104,7 @@ namespace Tests
 		[Fact]
 		public void FENIX_sends_the_difference_inside_twenty_and_flags_a_resync_outside()
 		{
-			Module1.LLH = 3;
+			Module1.lastKnob = 3;
 			Module1.hdg_initial_brute = 1;
 			Module1.fenixHeadingActive = 1;
 			Module1.fenixHeading = 100;
@@ -123,7 +123,7 @@ namespace Tests
 		[Fact]
 		public void FENIX_altitude_window_follows_the_large_step_and_a_zero_panel_altitude_blocks()
 		{
-			Module1.LLH = 17;
+			Module1.lastKnob = 17;
 			Module1.alt_initial_brute = 1;
 			Module1.fenixAltitude = 10000;
 			Module1.panelAltitude = 15000;
@@ -140,7 +140,7 @@ namespace Tests
 		[Fact]
 		public void FENIX_EFIS_compares_in_the_unit_the_addon_reports()
 		{
-			Module1.LLH = 101;
+			Module1.lastKnob = 101;
 			Module1.baro_initial_brute = 1;
 			Module1.fenixBaroInHg = 30f;
 			Module1.fenixBaroHpa = 1013f;

@@ -10,13 +10,13 @@ using Project5;
 /// </summary>
 internal partial class Module1
 {
-	internal unsafe static void* p1;
+	internal unsafe static void* comPort;
 
-	internal static int abv;
+	internal static int serialOpen;
 
-	internal static int axr;
+	internal static int efisAttached;
 
-	internal static int LLH;
+	internal static int lastKnob;
 
 	internal static int panelStatus;
 
@@ -103,12 +103,12 @@ internal partial class Module1
 	{
 		byte[] bytes = Encoding.ASCII.GetBytes(line + "\n");
 		uint num = 0U;
-		bool flag = Module1.p1 != null;
+		bool flag = Module1.comPort != null;
 		if (flag)
 		{
 			fixed (byte* ptr = &bytes[0])
 			{
-				Module1.WriteFile(Module1.p1, (void*)ptr, (uint)bytes.Length, &num, null);
+				Module1.WriteFile(Module1.comPort, (void*)ptr, (uint)bytes.Length, &num, null);
 			}
 		}
 	}
@@ -185,9 +185,9 @@ internal partial class Module1
 
 	internal unsafe static void closeSerial()
 	{
-		Module1.ClosePort(Module1.p1);
-		Module1.p1 = null;
-		Module1.abv = 0;
+		Module1.ClosePort(Module1.comPort);
+		Module1.comPort = null;
+		Module1.serialOpen = 0;
 	}
 
 	/// <summary>
@@ -213,7 +213,7 @@ internal partial class Module1
 				switch (name)
 				{
 				case "KNOB":
-					Module1.LLH = (int)value;
+					Module1.lastKnob = (int)value;
 					break;
 				case "STATUS":
 					Module1.panelStatus = (int)value;
@@ -240,8 +240,8 @@ internal partial class Module1
 					Module1.altitudeStepLarge = (int)value;
 					break;
 				case "EFIS":
-					Module1.axr = (int)value;
-					Module1.efisSync = Module1.axr;
+					Module1.efisAttached = (int)value;
+					Module1.efisSync = Module1.efisAttached;
 					break;
 				}
 			}
@@ -267,22 +267,22 @@ internal partial class Module1
 				bool flag2 = ptr2 != null;
 				if (flag2)
 				{
-					Module1.p1 = ptr2;
-					Module1.abv = 1;
+					Module1.comPort = ptr2;
+					Module1.serialOpen = 1;
 					text = "";
 					flag = true;
 				}
 				num++;
 			}
-			bool flag3 = flag && (Module1.abv == 0 || Module1.test() < 0);
+			bool flag3 = flag && (Module1.serialOpen == 0 || Module1.test() < 0);
 			if (flag3)
 			{
-				bool flag4 = Module1.abv == 1;
+				bool flag4 = Module1.serialOpen == 1;
 				if (flag4)
 				{
 					Module1.closeSerial();
 				}
-				Module1.axr = 0;
+				Module1.efisAttached = 0;
 				Module1.efisSync = 0;
 				flag = false;
 			}
@@ -307,7 +307,7 @@ internal partial class Module1
 					text = text.Substring(num2 + 1);
 					num2 = text.IndexOf('\n');
 				}
-				worker.ReportProgress(Module1.abv);
+				worker.ReportProgress(Module1.serialOpen);
 			}
 		}
 	}

@@ -19,7 +19,10 @@ internal partial class Module1
 
 	internal static int efisSync;
 
-	internal static int atb;
+	/// <summary>
+	/// The EFIS tab's side: 0 both, 1 captain (left), 2 first officer (right).
+	/// </summary>
+	internal static int baroSide;
 
 	internal static int ndSyncBlocked;
 
@@ -205,26 +208,11 @@ internal partial class Module1
 	};
 
 	/// <summary>
-	/// 0 both, 1 captain (left), 2 first officer (right): the EFIS tab's atb.
-	/// </summary>
-	internal static int baroSide
-	{
-		get
-		{
-			return Module1.atb;
-		}
-		set
-		{
-			Module1.atb = value;
-		}
-	}
-
-	/// <summary>
 	/// After each panel report while both links are up: the sync, then each resync it asked for.
 	/// </summary>
 	internal static void syncReport(int status)
 	{
-		bool flag = Module1.abv == 1 && Module1.simLink == 1;
+		bool flag = Module1.serialOpen == 1 && Module1.simLink == 1;
 		Module1.bruteForceEnabled = (flag ? 1 : 0);
 		if (flag)
 		{

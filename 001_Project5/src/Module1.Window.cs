@@ -7,17 +7,17 @@ using System.IO;
 /// </summary>
 internal partial class Module1
 {
-	internal static bool ali;
+	internal static bool steamFound;
 
-	internal static bool axg;
+	internal static bool storeFound;
 
-	internal static sbyte ams;
+	internal static sbyte detectedVersions;
 
-	internal static int afr;
+	internal static int autoStarted;
 
-	internal static int apl;
+	internal static int autoStart;
 
-	internal static int apb;
+	internal static int efisTabActive;
 
 	internal static int ald;
 
@@ -29,9 +29,9 @@ internal partial class Module1
 
 	internal static int aix;
 
-	internal static int arp;
+	internal static int fcuOption;
 
-	internal static int aci;
+	internal static int efisOption;
 
 	internal static string addonFolder = "dorviVan_WASM_V2.0.7";
 
@@ -76,16 +76,16 @@ internal partial class Module1
 					switch (array[0])
 					{
 					case "arp":
-						Module1.arp = num;
+						Module1.fcuOption = num;
 						break;
 					case "aci":
-						Module1.aci = num;
+						Module1.efisOption = num;
 						break;
 					case "atb":
-						Module1.atb = num;
+						Module1.baroSide = num;
 						break;
 					case "apl":
-						Module1.apl = num;
+						Module1.autoStart = num;
 						break;
 					}
 				}
@@ -98,7 +98,7 @@ internal partial class Module1
 		Directory.CreateDirectory(Module1.docFolder());
 		File.WriteAllText(Path.Combine(Module1.docFolder(), "settings.txt"), string.Concat(new string[]
 		{
-			"arp=", Module1.arp.ToString(), "\naci=", Module1.aci.ToString(), "\natb=", Module1.atb.ToString(), "\napl=", Module1.apl.ToString(), "\n"
+			"arp=", Module1.fcuOption.ToString(), "\naci=", Module1.efisOption.ToString(), "\natb=", Module1.baroSide.ToString(), "\napl=", Module1.autoStart.ToString(), "\n"
 		}));
 	}
 }

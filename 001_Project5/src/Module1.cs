@@ -1168,14 +1168,14 @@ internal partial class Module1
 
 	/// <summary>
 	/// Nudges the simulator's autopilot targets toward the panel values one increment at a time.
-	/// Each selector value sets up only one channel per call. It acts only when LLH is 3..89 or
+	/// Each selector value sets up only one channel per call. It acts only when lastKnob is 3..89 or
 	/// 100..200 and bruteForceEnabled is 1.
 	/// </summary>
 	internal unsafe static void FSL_brute_force()
 	{
-		// The unsigned cast makes any LLH below 100 wrap to a huge value, so the second test
+		// The unsigned cast makes any lastKnob below 100 wrap to a huge value, so the second test
 		// covers exactly 100..200 in a single comparison.
-		bool flag = (Module1.LLH >= 3 && Module1.LLH <= 89) || (uint)(Module1.LLH - 100) <= 100U;
+		bool flag = (Module1.lastKnob >= 3 && Module1.lastKnob <= 89) || (uint)(Module1.lastKnob - 100) <= 100U;
 		if (flag)
 		{
 			bool flag2 = Module1.bruteForceEnabled == 1;
@@ -1222,19 +1222,19 @@ internal partial class Module1
 				{
 					Module1.delta_baro = (float)((double)Module1.panelBaro - (double)(float)Module1.leftBaro);
 				}
-				// The nested LLH checks pick exactly one channel: 13/14 speed, 3/4 heading, 17/18
-				// altitude, 21/22 vertical speed. Any other LLH sends nothing here except the
+				// The nested lastKnob checks pick exactly one channel: 13/14 speed, 3/4 heading, 17/18
+				// altitude, 21/22 vertical speed. Any other lastKnob sends nothing here except the
 				// barometer step below.
-				bool flag8 = Module1.LLH != 13 && Module1.LLH != 14;
+				bool flag8 = Module1.lastKnob != 13 && Module1.lastKnob != 14;
 				if (flag8)
 				{
-					bool flag9 = Module1.LLH != 3 && Module1.LLH != 4;
+					bool flag9 = Module1.lastKnob != 3 && Module1.lastKnob != 4;
 					if (flag9)
 					{
-						bool flag10 = Module1.LLH != 17 && Module1.LLH != 18;
+						bool flag10 = Module1.lastKnob != 17 && Module1.lastKnob != 18;
 						if (flag10)
 						{
-							bool flag11 = Module1.LLH == 21 || Module1.LLH == 22;
+							bool flag11 = Module1.lastKnob == 21 || Module1.lastKnob == 22;
 							if (flag11)
 							{
 								// Differences of 10 or more steps are ignored. This caps one call
@@ -1451,12 +1451,12 @@ internal partial class Module1
 						}
 					}
 				}
-				// Barometer stepping runs only with EFIS sync on and LLH 101 or 102. It runs in
+				// Barometer stepping runs only with EFIS sync on and lastKnob 101 or 102. It runs in
 				// addition to whichever channel was stepped above.
 				bool flag38 = Module1.efisSync == 1;
 				if (flag38)
 				{
-					bool flag39 = Module1.LLH == 101 || Module1.LLH == 102;
+					bool flag39 = Module1.lastKnob == 101 || Module1.lastKnob == 102;
 					if (flag39)
 					{
 						bool flag40 = Module1.baroSide == 2 || Module1.baroSide == 0;
@@ -1959,12 +1959,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Sends the barometer difference as one event value rather than stepping. The wider LLH test
+	/// Sends the barometer difference as one event value rather than stepping. The wider lastKnob test
 	/// accepts 100..899 here.
 	/// </summary>
 	internal unsafe static void FENIX_brute_force_EFIS(int status)
 	{
-		bool flag = (Module1.LLH >= 3 && Module1.LLH <= 89) || (uint)(Module1.LLH - 100) <= 799U;
+		bool flag = (Module1.lastKnob >= 3 && Module1.lastKnob <= 89) || (uint)(Module1.lastKnob - 100) <= 799U;
 		if (flag)
 		{
 			bool flag2 = Module1.bruteForceEnabled == 1;
@@ -1981,7 +1981,7 @@ internal partial class Module1
 				{
 					Module1.delta_baro = (float)((double)Module1.panelBaro - (double)Module1.fenixBaroHpa);
 				}
-				bool flag4 = Module1.LLH == 101 || Module1.LLH == 102;
+				bool flag4 = Module1.lastKnob == 101 || Module1.lastKnob == 102;
 				if (flag4)
 				{
 					bool flag5 = Module1.efisSync == 1;
@@ -2033,11 +2033,11 @@ internal partial class Module1
 
 	/// <summary>
 	/// Per-channel variant for this aircraft: the signed difference goes out as the event value in
-	/// a single event. The same LLH channel mapping as FSL_brute_force applies.
+	/// a single event. The same lastKnob channel mapping as FSL_brute_force applies.
 	/// </summary>
 	internal unsafe static void FENIX_brute_force(int status)
 	{
-		bool flag = (Module1.LLH >= 3 && Module1.LLH <= 89) || (uint)(Module1.LLH - 100) <= 100U;
+		bool flag = (Module1.lastKnob >= 3 && Module1.lastKnob <= 89) || (uint)(Module1.lastKnob - 100) <= 100U;
 		if (flag)
 		{
 			bool flag2 = Module1.bruteForceEnabled == 1;
@@ -2047,16 +2047,16 @@ internal partial class Module1
 				Module1.delta_HDG = (float)((double)Module1.panelHeading - (double)Module1.fenixHeading);
 				Module1.delta_ALT = (float)(((double)Module1.panelAltitude - (double)Module1.fenixAltitude) / 100.0);
 				Module1.delta_VS = (float)(((double)Module1.panelVerticalSpeed - (double)Module1.fenixVerticalSpeed) / 100.0);
-				bool flag3 = Module1.LLH != 13 && Module1.LLH != 14;
+				bool flag3 = Module1.lastKnob != 13 && Module1.lastKnob != 14;
 				if (flag3)
 				{
-					bool flag4 = Module1.LLH != 3 && Module1.LLH != 4;
+					bool flag4 = Module1.lastKnob != 3 && Module1.lastKnob != 4;
 					if (flag4)
 					{
-						bool flag5 = Module1.LLH != 17 && Module1.LLH != 18;
+						bool flag5 = Module1.lastKnob != 17 && Module1.lastKnob != 18;
 						if (flag5)
 						{
-							bool flag6 = Module1.LLH == 21 || Module1.LLH == 22;
+							bool flag6 = Module1.lastKnob == 21 || Module1.lastKnob == 22;
 							if (flag6)
 							{
 								// Vertical speed is sent only with vs_initial_brute and
@@ -3065,15 +3065,15 @@ internal partial class Module1
 
 	internal unsafe static int test()
 	{
-		return Module1.GetPortStopBits(p1);
+		return Module1.GetPortStopBits(Module1.comPort);
 	}
 
 	/// <summary>
-	/// Reads at most 256 bytes from port p1, so recvstr must hold at least 256.
+	/// Reads at most 256 bytes from port comPort, so recvstr must hold at least 256.
 	/// </summary>
 	internal unsafe static void receiveData(sbyte* recvstr)
 	{
-		Module1.ReciveData(Module1.p1, recvstr, 256);
+		Module1.ReciveData(Module1.comPort, recvstr, 256);
 	}
 
 	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)

@@ -641,36 +641,36 @@ namespace Project5
 			else
 			{
 				MyForm.Path.Visible = true;
-				// Module1.ali and Module1.axg are read together into ams: both set gives 0, only
-				// axg gives 1, only ali gives 2, neither gives 3. The branches below depend on
-				// that mapping, so ams must be set before the message and default path are chosen.
-				bool ali = Module1.ali;
-				bool axg = Module1.axg;
-				if (ali)
+				// Module1.steamFound and Module1.storeFound are read together into detectedVersions: both set gives 0, only
+				// storeFound gives 1, only steamFound gives 2, neither gives 3. The branches below depend on
+				// that mapping, so detectedVersions must be set before the message and default path are chosen.
+				bool steamFound = Module1.steamFound;
+				bool storeFound = Module1.storeFound;
+				if (steamFound)
 				{
-					if (axg)
+					if (storeFound)
 					{
-						Module1.ams = 0;
+						Module1.detectedVersions = 0;
 					}
 					else
 					{
-						Module1.ams = 2;
+						Module1.detectedVersions = 2;
 					}
 				}
-				else if (axg)
+				else if (storeFound)
 				{
-					Module1.ams = 1;
+					Module1.detectedVersions = 1;
 				}
 				else
 				{
-					Module1.ams = 3;
+					Module1.detectedVersions = 3;
 				}
 				string text = null;
 				string text2 = null;
-				// With ams 0, when both stores are found, the Windows Store radio and MSpath are
-				// chosen first. The Steam path is only the default when ams is 2.
-				sbyte ams = Module1.ams;
-				bool flag = ams == 0;
+				// With detectedVersions 0, when both stores are found, the Windows Store radio and MSpath are
+				// chosen first. The Steam path is only the default when detectedVersions is 2.
+				sbyte detectedVersions = Module1.detectedVersions;
+				bool flag = detectedVersions == 0;
 				if (flag)
 				{
 					text = "Steam and Windows Store are detected.";
@@ -680,7 +680,7 @@ namespace Project5
 				}
 				else
 				{
-					bool flag2 = ams == 1;
+					bool flag2 = detectedVersions == 1;
 					if (flag2)
 					{
 						text = "Windows Store Version is detected.";
@@ -690,7 +690,7 @@ namespace Project5
 					}
 					else
 					{
-						bool flag3 = ams == 2;
+						bool flag3 = detectedVersions == 2;
 						if (flag3)
 						{
 							text = "Steam Version is detected.";
@@ -703,7 +703,7 @@ namespace Project5
 							// A value outside 0..3 matches no branch and leaves text and text2
 							// null. Verify.Text then becomes empty, because string.Concat treats
 							// null as empty.
-							bool flag4 = ams == 3;
+							bool flag4 = detectedVersions == 3;
 							if (flag4)
 							{
 								text = "The MSFS community folder can't be found.";
@@ -714,7 +714,7 @@ namespace Project5
 								MyForm.WindowsStore.Checked = false;
 								// This message is written into the same Path box that holds a real
 								// folder. Anything that reads Path.Text as a folder has to handle
-								// this text when ams is 3.
+								// this text when detectedVersions is 3.
 								MyForm.Path.Text = "Unable to locate MSFS Community folder. Please manually select it here if you are using boxed edition or have custom\u00a0location.";
 							}
 						}
@@ -815,12 +815,12 @@ namespace Project5
 		}
 
 		/// <summary>
-		/// MyForm_Load reads Module1.afr when the form is first shown. This must be called before
+		/// MyForm_Load reads Module1.autoStarted when the form is first shown. This must be called before
 		/// then to take effect.
 		/// </summary>
 		public static void startupset()
 		{
-			Module1.afr = 1;
+			Module1.autoStarted = 1;
 		}
 
 		private void RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -831,7 +831,7 @@ namespace Project5
 		{
 			bool flag = e.ProgressPercentage == 1;
 			MyForm.HardwareLED.BackgroundImage = (flag ? this.GREEN.Image : this.RED.Image);
-			bool flag2 = Module1.axr == 1;
+			bool flag2 = Module1.efisAttached == 1;
 			MyForm.EFIS_LED.BackgroundImage = (flag2 ? this.GREEN.Image : this.RED.Image);
 		}
 
@@ -875,9 +875,9 @@ namespace Project5
 			this.Versionnumber.Focus();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(MyForm));
 			this.Minimize_button.BackgroundImage = (Image)resources.GetObject("White2.Image");
-			// Module1.ald, agj and aof are set only when apl is 1. The window itself is minimized
+			// Module1.ald, agj and aof are set only when autoStart is 1. The window itself is minimized
 			// regardless.
-			bool flag = Module1.apl == 1;
+			bool flag = Module1.autoStart == 1;
 			if (flag)
 			{
 				Module1.ald = 1;
@@ -903,13 +903,13 @@ namespace Project5
 			this.Versionnumber.Focus();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(MyForm));
 			this.Close_button.BackgroundImage = (Image)resources.GetObject("White2.Image");
-			// The hardware shutdown runs only while abv is 1. abv is cleared first, so the same
+			// The hardware shutdown runs only while serialOpen is 1. serialOpen is cleared first, so the same
 			// sequence in MyForm_FormClosed, which base.Close triggers, does not run a second
 			// time.
-			bool flag = Module1.abv == 1;
+			bool flag = Module1.serialOpen == 1;
 			if (flag)
 			{
-				Module1.abv = 0;
+				Module1.serialOpen = 0;
 				Module1.sendLCDOff();
 				Module1.sendAP1Off();
 				Module1.sendAP2Off();
@@ -975,16 +975,16 @@ namespace Project5
 		}
 
 		/// <summary>
-		/// Module1.apb records the active tab: 1 for EFIS and 0 for FCU. The EFIS option radios are
-		/// shown only while axr is 1.
+		/// Module1.efisTabActive records the active tab: 1 for EFIS and 0 for FCU. The EFIS option radios are
+		/// shown only while efisAttached is 1.
 		/// </summary>
 		private void EFIS_tab_Click(object sender, EventArgs e)
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(MyForm));
 			this.BackgroundImage = (Image)resources.GetObject("label1.Image");
 			base.BackgroundImageLayout = ImageLayout.Stretch;
-			Module1.apb = 1;
-			bool flag = Module1.axr == 1;
+			Module1.efisTabActive = 1;
+			bool flag = Module1.efisAttached == 1;
 			if (flag)
 			{
 				MyForm.efis_alt.Visible = true;
@@ -1006,38 +1006,38 @@ namespace Project5
 			MyForm.FD.Visible = false;
 			MyForm.LS.Visible = false;
 			MyForm.to_conf.Visible = false;
-			// aci 0 selects efis_def and aci 1 selects efis_alt. Any other value leaves both as
+			// efisOption 0 selects efis_def and efisOption 1 selects efis_alt. Any other value leaves both as
 			// they were.
-			bool flag2 = Module1.aci == 0;
+			bool flag2 = Module1.efisOption == 0;
 			if (flag2)
 			{
 				MyForm.efis_def.Checked = true;
 			}
 			else
 			{
-				bool flag3 = Module1.aci == 1;
+				bool flag3 = Module1.efisOption == 1;
 				if (flag3)
 				{
 					MyForm.efis_alt.Checked = true;
 				}
 			}
-			// atb values 0, 1 and 2 select efis_both, efis_capt and efis_fo. Other values check
+			// baroSide values 0, 1 and 2 select efis_both, efis_capt and efis_fo. Other values check
 			// none of them.
-			bool flag4 = Module1.atb == 0;
+			bool flag4 = Module1.baroSide == 0;
 			if (flag4)
 			{
 				MyForm.efis_both.Checked = true;
 			}
 			else
 			{
-				bool flag5 = Module1.atb == 1;
+				bool flag5 = Module1.baroSide == 1;
 				if (flag5)
 				{
 					MyForm.efis_capt.Checked = true;
 				}
 				else
 				{
-					bool flag6 = Module1.atb == 2;
+					bool flag6 = Module1.baroSide == 2;
 					if (flag6)
 					{
 						MyForm.efis_fo.Checked = true;
@@ -1053,7 +1053,7 @@ namespace Project5
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(MyForm));
 			this.BackgroundImage = (Image)resources.GetObject("FCU_bkg.Image");
 			base.BackgroundImageLayout = ImageLayout.Stretch;
-			Module1.apb = 0;
+			Module1.efisTabActive = 0;
 			MyForm.efis_alt.Visible = false;
 			MyForm.efis_def.Visible = false;
 			MyForm.efis_both.Visible = false;
@@ -1064,22 +1064,22 @@ namespace Project5
 			MyForm.FD.Visible = true;
 			MyForm.LS.Visible = true;
 			MyForm.to_conf.Visible = true;
-			// arp values 0, 1 and 2 select Default, FD and LS. to_conf is never checked from arp.
-			bool flag = Module1.arp == 0;
+			// fcuOption values 0, 1 and 2 select Default, FD and LS. to_conf is never checked from fcuOption.
+			bool flag = Module1.fcuOption == 0;
 			if (flag)
 			{
 				MyForm.Default.Checked = true;
 			}
 			else
 			{
-				bool flag2 = Module1.arp == 1;
+				bool flag2 = Module1.fcuOption == 1;
 				if (flag2)
 				{
 					MyForm.FD.Checked = true;
 				}
 				else
 				{
-					bool flag3 = Module1.arp == 2;
+					bool flag3 = Module1.fcuOption == 2;
 					if (flag3)
 					{
 						MyForm.LS.Checked = true;
@@ -1094,14 +1094,14 @@ namespace Project5
 		}
 
 		/// <summary>
-		/// This runs the same shutdown as the close button, guarded by the same abv flag.
+		/// This runs the same shutdown as the close button, guarded by the same serialOpen flag.
 		/// </summary>
 		private void quitToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			bool flag = Module1.abv == 1;
+			bool flag = Module1.serialOpen == 1;
 			if (flag)
 			{
-				Module1.abv = 0;
+				Module1.serialOpen = 0;
 				Module1.sendLCDOff();
 				Module1.sendAP1Off();
 				Module1.sendAP2Off();
@@ -1117,7 +1117,7 @@ namespace Project5
 
 		private void MINI(object sender, EventArgs e)
 		{
-			bool flag = Module1.apl == 1;
+			bool flag = Module1.autoStart == 1;
 			if (flag)
 			{
 				Module1.ald = 1;
@@ -1150,15 +1150,15 @@ namespace Project5
 
 		/// <summary>
 		/// This handler is attached to Shown, not Load, so the window exists before it is minimized
-		/// or closed. With afr 1 and apl 1 it goes to the tray. With afr 1 and any other apl value
+		/// or closed. With autoStarted 1 and autoStart 1 it goes to the tray. With autoStarted 1 and any other autoStart value
 		/// the form closes at once.
 		/// </summary>
 		private void MyForm_Load(object sender, EventArgs e)
 		{
-			bool flag = Module1.afr == 1;
+			bool flag = Module1.autoStarted == 1;
 			if (flag)
 			{
-				bool flag2 = Module1.apl == 1;
+				bool flag2 = Module1.autoStart == 1;
 				if (flag2)
 				{
 					Module1.ald = 1;
@@ -1178,15 +1178,15 @@ namespace Project5
 		}
 
 		/// <summary>
-		/// This catches closes that come from other paths, such as afr startup or
-		/// RunWorkerCompleted1. Because abv is checked here too, the shutdown runs at most once.
+		/// This catches closes that come from other paths, such as autoStarted startup or
+		/// RunWorkerCompleted1. Because serialOpen is checked here too, the shutdown runs at most once.
 		/// </summary>
 		private void MyForm_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			bool flag = Module1.abv == 1;
+			bool flag = Module1.serialOpen == 1;
 			if (flag)
 			{
-				Module1.abv = 0;
+				Module1.serialOpen = 0;
 				Module1.sendLCDOff();
 				Module1.sendAP1Off();
 				Module1.sendAP2Off();
@@ -1247,8 +1247,8 @@ namespace Project5
 			MyForm.MSpath = Module1.communityFolder(MyForm.MSpath_UserCfg);
 			MyForm.steampath2024 = Module1.communityFolder(MyForm.steampath_UserCfg2024);
 			MyForm.MSpath2024 = Module1.communityFolder(MyForm.MSpath_UserCfg2024);
-			Module1.ali = File.Exists(MyForm.steampath_UserCfg);
-			Module1.axg = File.Exists(MyForm.MSpath_UserCfg);
+			Module1.steamFound = File.Exists(MyForm.steampath_UserCfg);
+			Module1.storeFound = File.Exists(MyForm.MSpath_UserCfg);
 			MyForm.Pathvisible();
 			bool flag = File.Exists(MyForm.MSpath_UserCfg2024);
 			bool flag2 = File.Exists(MyForm.steampath_UserCfg2024);
@@ -1299,7 +1299,7 @@ namespace Project5
 			MyForm.EFIS_LED.Visible = true;
 			MyForm.Reset.Visible = true;
 			MyForm.checkBox1.Visible = true;
-			MyForm.checkBox1.Checked = (Module1.apl == 1);
+			MyForm.checkBox1.Checked = (Module1.autoStart == 1);
 			this.FCU_tab_Click(this, EventArgs.Empty);
 		}
 
@@ -1397,52 +1397,52 @@ namespace Project5
 
 		private void DEF_CheckedChanged(object sender, EventArgs e)
 		{
-			this.optionChanged(MyForm.Default, ref Module1.arp, 0);
+			this.optionChanged(MyForm.Default, ref Module1.fcuOption, 0);
 		}
 
 		private void FD_CheckedChanged(object sender, EventArgs e)
 		{
-			this.optionChanged(MyForm.FD, ref Module1.arp, 1);
+			this.optionChanged(MyForm.FD, ref Module1.fcuOption, 1);
 		}
 
 		private void LS_CheckedChanged(object sender, EventArgs e)
 		{
-			this.optionChanged(MyForm.LS, ref Module1.arp, 2);
+			this.optionChanged(MyForm.LS, ref Module1.fcuOption, 2);
 		}
 
 		private void to_conf_CheckedChanged(object sender, EventArgs e)
 		{
-			this.optionChanged(MyForm.to_conf, ref Module1.arp, 3);
+			this.optionChanged(MyForm.to_conf, ref Module1.fcuOption, 3);
 		}
 
 		private void efis_def_CheckedChanged(object sender, EventArgs e)
 		{
-			this.optionChanged(MyForm.efis_def, ref Module1.aci, 0);
+			this.optionChanged(MyForm.efis_def, ref Module1.efisOption, 0);
 		}
 
 		private void efis_alt_CheckedChanged(object sender, EventArgs e)
 		{
-			this.optionChanged(MyForm.efis_alt, ref Module1.aci, 1);
+			this.optionChanged(MyForm.efis_alt, ref Module1.efisOption, 1);
 		}
 
 		private void efis_both_CheckedChanged(object sender, EventArgs e)
 		{
-			this.optionChanged(MyForm.efis_both, ref Module1.atb, 0);
+			this.optionChanged(MyForm.efis_both, ref Module1.baroSide, 0);
 		}
 
 		private void efis_capt_CheckedChanged(object sender, EventArgs e)
 		{
-			this.optionChanged(MyForm.efis_capt, ref Module1.atb, 1);
+			this.optionChanged(MyForm.efis_capt, ref Module1.baroSide, 1);
 		}
 
 		private void efis_fo_CheckedChanged(object sender, EventArgs e)
 		{
-			this.optionChanged(MyForm.efis_fo, ref Module1.atb, 2);
+			this.optionChanged(MyForm.efis_fo, ref Module1.baroSide, 2);
 		}
 
 		private void checkBox1_CheckedChanged(object sender, EventArgs e)
 		{
-			Module1.apl = (MyForm.checkBox1.Checked ? 1 : 0);
+			Module1.autoStart = (MyForm.checkBox1.Checked ? 1 : 0);
 			Module1.saveSettings();
 		}
 
