@@ -38,13 +38,13 @@ namespace remove_WASMfolder
                 // same add-on folder. In that case the later pass finds the versioned folders
                 // already gone, and every delete is skipped by its existence test, so repeats do
                 // no harm.
-                bool ContentU = File.Exists(path);
-                bool Content_ = File.Exists(path2);
+                bool docFileExists = File.Exists(path);
+                bool pathFileExists = File.Exists(path2);
 
-                bool Content_U = File.Exists(path1);
-                bool Content__ = File.Exists(path3);
+                bool doc2024FileExists = File.Exists(path1);
+                bool path2024FileExists = File.Exists(path3);
 
-                if (ContentU == true)
+                if (docFileExists)
                 {
                     // The file is expected to hold a single line, the add-on folder. ReadLines
                     // drops one trailing line break, so a file containing "D:\Sim\Community" plus
@@ -148,33 +148,33 @@ namespace remove_WASMfolder
                     // folders is a lazy ReadLines sequence, so joining it again reopens and
                     // rereads the file. The text matches folderPath unless the file changed in
                     // between.
-                    string folderPathW = string.Join(Environment.NewLine, folders);
+                    string rereadFolderPath = string.Join(Environment.NewLine, folders);
 
                     // Store installs keep a second copy under the package's LocalState folder. The
                     // Contains test is ordinal and case-sensitive, so a saved path spelled with
                     // different letter case skips this store cleanup.
-                    if (folderPathW.Contains("\\LocalCache\\Packages\\Community"))
+                    if (rereadFolderPath.Contains("\\LocalCache\\Packages\\Community"))
                     {
                         // For example, "...\LocalCache\Packages\Community" becomes
                         // "...\LocalState\packages". Replace rewrites every occurrence of the
                         // fragment, not only the first.
-                        string folderPathWV = folderPathW.Replace("\\LocalCache\\Packages\\Community", "\\LocalState\\packages");
+                        string storeFolderPath = rereadFolderPath.Replace("\\LocalCache\\Packages\\Community", "\\LocalState\\packages");
 
                         // The store copies use lowercase folder names. On a default Windows
                         // volume, name matching ignores case, so these still find folders whatever
                         // their actual casing.
-                        string MP220 = folderPathWV + "\\dorvivan_wasm_v2.0.1";
-                        string MP221 = folderPathWV + "\\dorvivan_wasm_v2.0.0";
-                        string MP222 = folderPathWV + "\\dorvivan_wasm_v1.0.9";
-                        string MP223 = folderPathWV + "\\dorvivan_wasm_v1.0.8";
-                        string MP224 = folderPathWV + "\\dorvivan_wasm_v1.0.7";
-                        string MP225 = folderPathWV + "\\dorvivan_wasm_v1.0.6";
-                        string MP226 = folderPathWV + "\\dorvivan_wasm_v1.0.5";
-                        string MP227 = folderPathWV + "\\dorvivan_wasm_v1.0.4";
-                        string MP228 = folderPathWV + "\\dorvivan_wasm_v1.0.3";
-                        string MP229 = folderPathWV + "\\dorvivan_wasm_v1.0.2";
-                        string MP230 = folderPathWV + "\\dorvivan_wasm_v1.0.1";
-                        string MP231 = folderPathWV + "\\dorvivan_wasm_v1.0";
+                        string MP220 = storeFolderPath + "\\dorvivan_wasm_v2.0.1";
+                        string MP221 = storeFolderPath + "\\dorvivan_wasm_v2.0.0";
+                        string MP222 = storeFolderPath + "\\dorvivan_wasm_v1.0.9";
+                        string MP223 = storeFolderPath + "\\dorvivan_wasm_v1.0.8";
+                        string MP224 = storeFolderPath + "\\dorvivan_wasm_v1.0.7";
+                        string MP225 = storeFolderPath + "\\dorvivan_wasm_v1.0.6";
+                        string MP226 = storeFolderPath + "\\dorvivan_wasm_v1.0.5";
+                        string MP227 = storeFolderPath + "\\dorvivan_wasm_v1.0.4";
+                        string MP228 = storeFolderPath + "\\dorvivan_wasm_v1.0.3";
+                        string MP229 = storeFolderPath + "\\dorvivan_wasm_v1.0.2";
+                        string MP230 = storeFolderPath + "\\dorvivan_wasm_v1.0.1";
+                        string MP231 = storeFolderPath + "\\dorvivan_wasm_v1.0";
 
                         // These are captured before the store-side deletes below, with the same
                         // rule as the first group: a folder that vanishes after this check makes
@@ -194,12 +194,12 @@ namespace remove_WASMfolder
 
                         // V2.0.2 to V2.0.7 in the store folder are tested at the moment of
                         // deletion, like their counterparts in the add-on folder.
-                        string MP232 = folderPathWV + "\\dorvivan_wasm_v2.0.6";
-                        string MP233 = folderPathWV + "\\dorvivan_wasm_v2.0.5";
-                        string MP234 = folderPathWV + "\\dorvivan_wasm_v2.0.7";
-                        string MP235 = folderPathWV + "\\dorvivan_wasm_v2.0.4";
-                        string MP236 = folderPathWV + "\\dorvivan_wasm_v2.0.3";
-                        string MP237 = folderPathWV + "\\dorvivan_wasm_v2.0.2";
+                        string MP232 = storeFolderPath + "\\dorvivan_wasm_v2.0.6";
+                        string MP233 = storeFolderPath + "\\dorvivan_wasm_v2.0.5";
+                        string MP234 = storeFolderPath + "\\dorvivan_wasm_v2.0.7";
+                        string MP235 = storeFolderPath + "\\dorvivan_wasm_v2.0.4";
+                        string MP236 = storeFolderPath + "\\dorvivan_wasm_v2.0.3";
+                        string MP237 = storeFolderPath + "\\dorvivan_wasm_v2.0.2";
 
                         // Each removal is recursive, so a folder with a locked file aborts the
                         // remaining store folders and every later pass.
@@ -248,7 +248,7 @@ namespace remove_WASMfolder
                 // This is the same cleanup for path.txt under the "path" parameter folder. If it
                 // names the same folder as the file under "doc", nothing is left to remove and
                 // every step is skipped.
-                if (Content_ == true)
+                if (pathFileExists)
                 {
                     IEnumerable<string> folders = File.ReadLines(path2);
                     // The single-line rule applies here too: extra lines in the file put a line
@@ -332,26 +332,26 @@ namespace remove_WASMfolder
 
                     // Rereads path2 through the lazy sequence. The text equals folderPath as long
                     // as the file has not changed.
-                    string folderPathT = string.Join(Environment.NewLine, folders);
+                    string rereadFolderPath = string.Join(Environment.NewLine, folders);
 
-                    if (folderPathT.Contains("\\LocalCache\\Packages\\Community"))
+                    if (rereadFolderPath.Contains("\\LocalCache\\Packages\\Community"))
                     {
                         // This is the same LocalCache-to-LocalState rewrite as above, applied to
                         // this file's folder.
-                        string folderPathTT = folderPathT.Replace("\\LocalCache\\Packages\\Community", "\\LocalState\\packages");
+                        string storeFolderPath = rereadFolderPath.Replace("\\LocalCache\\Packages\\Community", "\\LocalState\\packages");
 
-                        string MP220 = folderPathTT + "\\dorvivan_wasm_v2.0.1";
-                        string MP221 = folderPathTT + "\\dorvivan_wasm_v2.0.0";
-                        string MP222 = folderPathTT + "\\dorvivan_wasm_v1.0.9";
-                        string MP223 = folderPathTT + "\\dorvivan_wasm_v1.0.8";
-                        string MP224 = folderPathTT + "\\dorvivan_wasm_v1.0.7";
-                        string MP225 = folderPathTT + "\\dorvivan_wasm_v1.0.6";
-                        string MP226 = folderPathTT + "\\dorvivan_wasm_v1.0.5";
-                        string MP227 = folderPathTT + "\\dorvivan_wasm_v1.0.4";
-                        string MP228 = folderPathTT + "\\dorvivan_wasm_v1.0.3";
-                        string MP229 = folderPathTT + "\\dorvivan_wasm_v1.0.2";
-                        string MP230 = folderPathTT + "\\dorvivan_wasm_v1.0.1";
-                        string MP231 = folderPathTT + "\\dorvivan_wasm_v1.0";
+                        string MP220 = storeFolderPath + "\\dorvivan_wasm_v2.0.1";
+                        string MP221 = storeFolderPath + "\\dorvivan_wasm_v2.0.0";
+                        string MP222 = storeFolderPath + "\\dorvivan_wasm_v1.0.9";
+                        string MP223 = storeFolderPath + "\\dorvivan_wasm_v1.0.8";
+                        string MP224 = storeFolderPath + "\\dorvivan_wasm_v1.0.7";
+                        string MP225 = storeFolderPath + "\\dorvivan_wasm_v1.0.6";
+                        string MP226 = storeFolderPath + "\\dorvivan_wasm_v1.0.5";
+                        string MP227 = storeFolderPath + "\\dorvivan_wasm_v1.0.4";
+                        string MP228 = storeFolderPath + "\\dorvivan_wasm_v1.0.3";
+                        string MP229 = storeFolderPath + "\\dorvivan_wasm_v1.0.2";
+                        string MP230 = storeFolderPath + "\\dorvivan_wasm_v1.0.1";
+                        string MP231 = storeFolderPath + "\\dorvivan_wasm_v1.0";
 
                         // MP220 gets no flag here. It is tested directly just before its delete
                         // below, which gives the same outcome as a flag taken at this point as
@@ -368,12 +368,12 @@ namespace remove_WASMfolder
                         bool exists210 = System.IO.Directory.Exists(MP230);
                         bool exists211 = System.IO.Directory.Exists(MP231);
 
-                        string MP232 = folderPathTT + "\\dorvivan_wasm_v2.0.6";
-                        string MP233 = folderPathTT + "\\dorvivan_wasm_v2.0.7";
-                        string MP234 = folderPathTT + "\\dorvivan_wasm_v2.0.5";
-                        string MP235 = folderPathTT + "\\dorvivan_wasm_v2.0.4";
-                        string MP236 = folderPathTT + "\\dorvivan_wasm_v2.0.3";
-                        string MP237 = folderPathTT + "\\dorvivan_wasm_v2.0.2";
+                        string MP232 = storeFolderPath + "\\dorvivan_wasm_v2.0.6";
+                        string MP233 = storeFolderPath + "\\dorvivan_wasm_v2.0.7";
+                        string MP234 = storeFolderPath + "\\dorvivan_wasm_v2.0.5";
+                        string MP235 = storeFolderPath + "\\dorvivan_wasm_v2.0.4";
+                        string MP236 = storeFolderPath + "\\dorvivan_wasm_v2.0.3";
+                        string MP237 = storeFolderPath + "\\dorvivan_wasm_v2.0.2";
 
                         if (System.IO.Directory.Exists(MP232))
                             System.IO.Directory.Delete(MP232, true);
@@ -421,7 +421,7 @@ namespace remove_WASMfolder
 
                 // This is the same cleanup for path2024.txt under "doc". It runs only if the
                 // earlier passes finished without an exception.
-                if (Content_U == true)
+                if (doc2024FileExists)
                 {
                     IEnumerable<string> folders = File.ReadLines(path1);
                     // A single line is expected; the empty-file and multi-line rules described for
@@ -502,27 +502,27 @@ namespace remove_WASMfolder
                         System.IO.Directory.Delete(MP211, true);
 
                     // Rereads path1 for the store check. This is a second read of the same file.
-                    string folderPathM = string.Join(Environment.NewLine, folders);
+                    string rereadFolderPath = string.Join(Environment.NewLine, folders);
 
-                    if (folderPathM.Contains("\\LocalCache\\Packages\\Community"))
+                    if (rereadFolderPath.Contains("\\LocalCache\\Packages\\Community"))
                     {
                         // Rewrites the Community location inside LocalCache to the packages folder
                         // inside LocalState, which is where the store copy of the add-on lives.
-                        string folderPathMM = folderPathM.Replace("\\LocalCache\\Packages\\Community", "\\LocalState\\packages");
+                        string storeFolderPath = rereadFolderPath.Replace("\\LocalCache\\Packages\\Community", "\\LocalState\\packages");
 
 
-                        string MP220 = folderPathMM + "\\dorvivan_wasm_v2.0.1";
-                        string MP221 = folderPathMM + "\\dorvivan_wasm_v2.0.0";
-                        string MP222 = folderPathMM + "\\dorvivan_wasm_v1.0.9";
-                        string MP223 = folderPathMM + "\\dorvivan_wasm_v1.0.8";
-                        string MP224 = folderPathMM + "\\dorvivan_wasm_v1.0.7";
-                        string MP225 = folderPathMM + "\\dorvivan_wasm_v1.0.6";
-                        string MP226 = folderPathMM + "\\dorvivan_wasm_v1.0.5";
-                        string MP227 = folderPathMM + "\\dorvivan_wasm_v1.0.4";
-                        string MP228 = folderPathMM + "\\dorvivan_wasm_v1.0.3";
-                        string MP229 = folderPathMM + "\\dorvivan_wasm_v1.0.2";
-                        string MP230 = folderPathMM + "\\dorvivan_wasm_v1.0.1";
-                        string MP231 = folderPathMM + "\\dorvivan_wasm_v1.0";
+                        string MP220 = storeFolderPath + "\\dorvivan_wasm_v2.0.1";
+                        string MP221 = storeFolderPath + "\\dorvivan_wasm_v2.0.0";
+                        string MP222 = storeFolderPath + "\\dorvivan_wasm_v1.0.9";
+                        string MP223 = storeFolderPath + "\\dorvivan_wasm_v1.0.8";
+                        string MP224 = storeFolderPath + "\\dorvivan_wasm_v1.0.7";
+                        string MP225 = storeFolderPath + "\\dorvivan_wasm_v1.0.6";
+                        string MP226 = storeFolderPath + "\\dorvivan_wasm_v1.0.5";
+                        string MP227 = storeFolderPath + "\\dorvivan_wasm_v1.0.4";
+                        string MP228 = storeFolderPath + "\\dorvivan_wasm_v1.0.3";
+                        string MP229 = storeFolderPath + "\\dorvivan_wasm_v1.0.2";
+                        string MP230 = storeFolderPath + "\\dorvivan_wasm_v1.0.1";
+                        string MP231 = storeFolderPath + "\\dorvivan_wasm_v1.0";
 
                         // Flags for the store folders are taken before any store folder is
                         // deleted. A folder removed between the check and its delete causes an
@@ -540,12 +540,12 @@ namespace remove_WASMfolder
                         bool exists210 = System.IO.Directory.Exists(MP230);
                         bool exists211 = System.IO.Directory.Exists(MP231);
 
-                        string MP232 = folderPathMM + "\\dorvivan_wasm_v2.0.6";
-                        string MP233 = folderPathMM + "\\dorvivan_wasm_v2.0.5";
-                        string MP234 = folderPathMM + "\\dorvivan_wasm_v2.0.7";
-                        string MP235 = folderPathMM + "\\dorvivan_wasm_v2.0.4";
-                        string MP236 = folderPathMM + "\\dorvivan_wasm_v2.0.3";
-                        string MP237 = folderPathMM + "\\dorvivan_wasm_v2.0.2";
+                        string MP232 = storeFolderPath + "\\dorvivan_wasm_v2.0.6";
+                        string MP233 = storeFolderPath + "\\dorvivan_wasm_v2.0.5";
+                        string MP234 = storeFolderPath + "\\dorvivan_wasm_v2.0.7";
+                        string MP235 = storeFolderPath + "\\dorvivan_wasm_v2.0.4";
+                        string MP236 = storeFolderPath + "\\dorvivan_wasm_v2.0.3";
+                        string MP237 = storeFolderPath + "\\dorvivan_wasm_v2.0.2";
 
                         if (System.IO.Directory.Exists(MP232))
                             System.IO.Directory.Delete(MP232, true);
@@ -590,7 +590,7 @@ namespace remove_WASMfolder
 
                 // This is the last pass: path2024.txt under the "path" parameter folder. It runs
                 // only if all three earlier passes completed.
-                if (Content__ == true)
+                if (path2024FileExists)
                 {
                     IEnumerable<string> folders = File.ReadLines(path3);
                     // If the file holds more than one line, the joined path contains a line break,
@@ -672,27 +672,27 @@ namespace remove_WASMfolder
 
                     // Rereads path3 for the store check. The result matches folderPath unless the
                     // file was rewritten in between.
-                    string folderPathJ = string.Join(Environment.NewLine, folders);
+                    string rereadFolderPath = string.Join(Environment.NewLine, folders);
 
-                    if (folderPathJ.Contains("\\LocalCache\\Packages\\Community"))
+                    if (rereadFolderPath.Contains("\\LocalCache\\Packages\\Community"))
                     {
                         // An example of the rewrite is "...\LocalCache\Packages\Community" turning
                         // into "...\LocalState\packages". Other parts of the path are kept
                         // unchanged.
-                        string folderPathJJ = folderPathJ.Replace("\\LocalCache\\Packages\\Community", "\\LocalState\\packages");
+                        string storeFolderPath = rereadFolderPath.Replace("\\LocalCache\\Packages\\Community", "\\LocalState\\packages");
 
-                        string MP220 = folderPathJJ + "\\dorvivan_wasm_v2.0.1";
-                        string MP221 = folderPathJJ + "\\dorvivan_wasm_v2.0.0";
-                        string MP222 = folderPathJJ + "\\dorvivan_wasm_v1.0.9";
-                        string MP223 = folderPathJJ + "\\dorvivan_wasm_v1.0.8";
-                        string MP224 = folderPathJJ + "\\dorvivan_wasm_v1.0.7";
-                        string MP225 = folderPathJJ + "\\dorvivan_wasm_v1.0.6";
-                        string MP226 = folderPathJJ + "\\dorvivan_wasm_v1.0.5";
-                        string MP227 = folderPathJJ + "\\dorvivan_wasm_v1.0.4";
-                        string MP228 = folderPathJJ + "\\dorvivan_wasm_v1.0.3";
-                        string MP229 = folderPathJJ + "\\dorvivan_wasm_v1.0.2";
-                        string MP230 = folderPathJJ + "\\dorvivan_wasm_v1.0.1";
-                        string MP231 = folderPathJJ + "\\dorvivan_wasm_v1.0";
+                        string MP220 = storeFolderPath + "\\dorvivan_wasm_v2.0.1";
+                        string MP221 = storeFolderPath + "\\dorvivan_wasm_v2.0.0";
+                        string MP222 = storeFolderPath + "\\dorvivan_wasm_v1.0.9";
+                        string MP223 = storeFolderPath + "\\dorvivan_wasm_v1.0.8";
+                        string MP224 = storeFolderPath + "\\dorvivan_wasm_v1.0.7";
+                        string MP225 = storeFolderPath + "\\dorvivan_wasm_v1.0.6";
+                        string MP226 = storeFolderPath + "\\dorvivan_wasm_v1.0.5";
+                        string MP227 = storeFolderPath + "\\dorvivan_wasm_v1.0.4";
+                        string MP228 = storeFolderPath + "\\dorvivan_wasm_v1.0.3";
+                        string MP229 = storeFolderPath + "\\dorvivan_wasm_v1.0.2";
+                        string MP230 = storeFolderPath + "\\dorvivan_wasm_v1.0.1";
+                        string MP231 = storeFolderPath + "\\dorvivan_wasm_v1.0";
 
                         // As in the second pass, MP220 has no flag and is checked at its delete
                         // instead.
@@ -708,12 +708,12 @@ namespace remove_WASMfolder
                         bool exists210 = System.IO.Directory.Exists(MP230);
                         bool exists211 = System.IO.Directory.Exists(MP231);
 
-                        string MP232 = folderPathJJ + "\\dorvivan_wasm_v2.0.6";
-                        string MP233 = folderPathJJ + "\\dorvivan_wasm_v2.0.5";
-                        string MP234 = folderPathJJ + "\\dorvivan_wasm_v2.0.7";
-                        string MP235 = folderPathJJ + "\\dorvivan_wasm_v2.0.4";
-                        string MP236 = folderPathJJ + "\\dorvivan_wasm_v2.0.3";
-                        string MP237 = folderPathJJ + "\\dorvivan_wasm_v2.0.2";
+                        string MP232 = storeFolderPath + "\\dorvivan_wasm_v2.0.6";
+                        string MP233 = storeFolderPath + "\\dorvivan_wasm_v2.0.5";
+                        string MP234 = storeFolderPath + "\\dorvivan_wasm_v2.0.7";
+                        string MP235 = storeFolderPath + "\\dorvivan_wasm_v2.0.4";
+                        string MP236 = storeFolderPath + "\\dorvivan_wasm_v2.0.3";
+                        string MP237 = storeFolderPath + "\\dorvivan_wasm_v2.0.2";
 
                         if (System.IO.Directory.Exists(MP232))
                             System.IO.Directory.Delete(MP232, true);
