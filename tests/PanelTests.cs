@@ -74,7 +74,7 @@ namespace Tests
 				ProgramRun.Wait(() => panel.Lines().Length >= Shutdown.Length);
 				Assert.Equal(Shutdown, panel.Lines());
 				Assert.Equal(0, Module1.serialOpen);
-				Assert.True(Module1.test() < 0);
+				Assert.True(Module1.testPort() < 0);
 			}
 		}
 

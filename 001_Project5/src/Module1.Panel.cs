@@ -82,7 +82,7 @@ internal partial class Module1
 		{
 			return -1;
 		}
-		return (int)dcb.StopBits;
+		return dcb.StopBits;
 	}
 
 	/// <summary>
@@ -91,7 +91,7 @@ internal partial class Module1
 	internal unsafe static int ReciveData(void* handle, sbyte* buffer, int length)
 	{
 		uint num = 0U;
-		bool flag = Module1.ReadFile(handle, (void*)buffer, (uint)length, &num, null) == 0;
+		bool flag = Module1.ReadFile(handle, buffer, (uint)length, &num, null) == 0;
 		if (flag)
 		{
 			return -1;
@@ -108,7 +108,7 @@ internal partial class Module1
 		{
 			fixed (byte* ptr = &bytes[0])
 			{
-				Module1.WriteFile(Module1.comPort, (void*)ptr, (uint)bytes.Length, &num, null);
+				Module1.WriteFile(Module1.comPort, ptr, (uint)bytes.Length, &num, null);
 			}
 		}
 	}
@@ -250,7 +250,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The SERIALSTATUS worker: finds the panel on COM1..COM20 and reads it while test() answers;
+	/// The SERIALSTATUS worker: finds the panel on COM1..COM20 and reads it while testPort() answers;
 	/// progress 1 while the link is up.
 	/// </summary>
 	internal unsafe static void panelLink(BackgroundWorker worker)
@@ -274,7 +274,7 @@ internal partial class Module1
 				}
 				num++;
 			}
-			bool flag3 = flag && (Module1.serialOpen == 0 || Module1.test() < 0);
+			bool flag3 = flag && (Module1.serialOpen == 0 || Module1.testPort() < 0);
 			if (flag3)
 			{
 				bool flag4 = Module1.serialOpen == 1;

@@ -3,8 +3,8 @@ using System.Runtime.InteropServices;
 using System.Threading;
 
 /// <summary>
-/// The C++ library and module start-up members that Module1.cs calls and no other file holds. No
-/// job of the program reaches these. Strings have the layout that NativeTypes.cs gives std.StringVal.
+/// The C++ library and module start-up members that Module1.cs calls; the panel and simulator links
+/// do not reach these. Strings have the layout that NativeTypes.cs gives std.StringVal.
 /// </summary>
 internal partial class Module1
 {

@@ -3063,7 +3063,7 @@ internal partial class Module1
 		return _Where;
 	}
 
-	internal unsafe static int test()
+	internal unsafe static int testPort()
 	{
 		return Module1.GetPortStopBits(Module1.comPort);
 	}

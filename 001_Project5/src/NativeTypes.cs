@@ -1,8 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-// The native types that Module1.cs names and no other file holds; those the program reads carry
-// their real layouts.
+// The native types that Module1.cs names; those the program reads carry their real layouts.
 
 internal struct _iobuf
 {
