@@ -63,7 +63,7 @@ namespace Tests
 			string[] names = Module1.addonDataNames.Concat(("serialOpen efisAttached lastKnob panelStatus panelSpeed panelHeading panelAltitude panelVerticalSpeed panelBaro altitudeStep altitudeStepLarge " +
 				"simLink bruteForceEnabled efisSync baroSide ndSyncBlocked spd_initial_brute hdg_initial_brute alt_initial_brute vs_initial_brute baro_initial_brute " +
 				"spdResyncNeeded spdResyncPending hdgResyncNeeded altResyncNeeded vsResyncNeeded vsResyncPending baroResyncNeeded altitudeUpperLimit altitudeLowerLimit " +
-				"toggleASent toggleBSent autoStarted autoStart efisTabActive ald agj aof age aix fcuOption efisOption steamFound storeFound").Split(' ')).ToArray();
+				"toggleASent toggleBSent autoStarted autoStart efisTabActive minimized agj aof age aix fcuOption efisOption steamFound storeFound").Split(' ')).ToArray();
 			foreach (string name in names)
 			{
 				FieldInfo field = typeof(Module1).GetField(name, BindingFlags.Static | BindingFlags.NonPublic);

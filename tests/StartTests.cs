@@ -65,7 +65,7 @@ namespace Tests
 				Assert.Equal(FormWindowState.Minimized, run.Ui(() => run.Form.WindowState));
 				run.Handler("noti_singleclick", ProgramRun.Mouse(MouseButtons.Left));
 				ProgramRun.Wait(() => run.Ui(() => run.Form.WindowState) == FormWindowState.Normal);
-				Assert.Equal(0, Module1.ald);
+				Assert.Equal(0, Module1.minimized);
 				run.Ui(() => ((ToolStripMenuItem)run.Field("quitToolStripMenuItem")).PerformClick());
 				Assert.True(run.Closed());
 			}

@@ -19,7 +19,7 @@ internal partial class Module1
 
 	internal static int efisTabActive;
 
-	internal static int ald;
+	internal static int minimized;
 
 	internal static int agj;
 

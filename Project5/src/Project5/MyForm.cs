@@ -875,12 +875,12 @@ namespace Project5
 			this.Versionnumber.Focus();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(MyForm));
 			this.Minimize_button.BackgroundImage = (Image)resources.GetObject("White2.Image");
-			// Module1.ald, agj and aof are set only when autoStart is 1. The window itself is minimized
+			// Module1.minimized, agj and aof are set only when autoStart is 1. The window itself is minimized
 			// regardless.
 			bool flag = Module1.autoStart == 1;
 			if (flag)
 			{
-				Module1.ald = 1;
+				Module1.minimized = 1;
 				Module1.agj = 9;
 				Module1.aof = 9;
 			}
@@ -1120,7 +1120,7 @@ namespace Project5
 			bool flag = Module1.autoStart == 1;
 			if (flag)
 			{
-				Module1.ald = 1;
+				Module1.minimized = 1;
 				Module1.agj = 9;
 				Module1.aof = 9;
 			}
@@ -1142,9 +1142,9 @@ namespace Project5
 			{
 				base.ShowInTaskbar = true;
 				base.WindowState = FormWindowState.Normal;
-				// ald is cleared here and also by MyForm_Resize when the state goes back to
+				// minimized is cleared here and also by MyForm_Resize when the state goes back to
 				// Normal. These two places must stay in step.
-				Module1.ald = 0;
+				Module1.minimized = 0;
 			}
 		}
 
@@ -1161,7 +1161,7 @@ namespace Project5
 				bool flag2 = Module1.autoStart == 1;
 				if (flag2)
 				{
-					Module1.ald = 1;
+					Module1.minimized = 1;
 					Module1.agj = 9;
 					Module1.aof = 9;
 					base.ShowInTaskbar = false;
@@ -1202,7 +1202,7 @@ namespace Project5
 		}
 
 		/// <summary>
-		/// ald mirrors the window state: 0 for Normal, 1 for Minimized. A Maximized state leaves it
+		/// minimized mirrors the window state: 0 for Normal, 1 for Minimized. A Maximized state leaves it
 		/// unchanged.
 		/// </summary>
 		private void MyForm_Resize(object sender, EventArgs e)
@@ -1210,14 +1210,14 @@ namespace Project5
 			bool flag = base.WindowState == FormWindowState.Normal;
 			if (flag)
 			{
-				Module1.ald = 0;
+				Module1.minimized = 0;
 			}
 			else
 			{
 				bool flag2 = base.WindowState == FormWindowState.Minimized;
 				if (flag2)
 				{
-					Module1.ald = 1;
+					Module1.minimized = 1;
 				}
 			}
 		}
